@@ -1,0 +1,182 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using VelsaTo.QualityControl.UpdateManager;
+using DebugInterface;
+
+namespace MPDebugClient
+{
+    public partial class MPListView : Form
+    {
+        NativeResourceReader _ResourceReader;
+        public ServerInterface m_debugServer;
+        MPDebugClientForm m_formParent;
+        public bool m_allowShutdown;
+
+        string m_strFindLast = "";
+        int m_nFindLastIndex = 0;
+        private FindForm finder = null;
+
+        private ListView m_listView;
+
+        public bool AllowShutdown
+        {
+            get { return m_allowShutdown; }
+            set { m_allowShutdown = value; }
+        }
+
+        public ListView ListViewStrings { get { return listViewStrings; } }
+        public ListView ListViewVariables { get { return listViewVariables; } }
+        public ListView ListViewPostBlocks { get { return listViewPostBlocks; } }
+
+        public MPListView(NativeResourceReader resourceReader, ServerInterface serverInterface, MPDebugClientForm formParent)
+        {
+            InitializeComponent();
+
+            _ResourceReader = resourceReader;
+            m_debugServer = serverInterface;
+            m_formParent = formParent;
+            Text = string.Format(_ResourceReader.GetString(1090));
+            tabPagePostBlocks.Text = string.Format(_ResourceReader.GetString(1069));
+            tabPageStrings.Text = string.Format(_ResourceReader.GetString(1070));
+            tabPageVariable.Text = string.Format(_ResourceReader.GetString(1071));
+
+        }
+        /// <summary>
+        /// For overriding in PostListsView
+        /// </summary>
+        public virtual void ListView_FormClosing(object sender, FormClosingEventArgs e)
+        {
+
+        }
+
+        public virtual void ListView_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        public void UpdateContents()
+        {
+
+        }
+        //--------------------------------------------------------------
+        // PROCEDURE: Find
+        //	Allows the user to find text within the result window.
+        //--------------------------------------------------------------
+        void Find(NativeResourceReader _ResourceReader, string strFind)
+        {
+			bool found = false;
+            m_strFindLast = strFind;
+			// An empty list is reported as not found without searching.
+			if ( m_listView.Items.Count > 0 ) {
+				// Finds the first item whose text or subitem text starts with strFind, searching
+				// from m_nFindLastIndex onward with no wrap, so once the last match is passed Find
+				// Next reports not found.
+				ListViewItem item = m_listView.FindItemWithText(strFind, true, m_nFindLastIndex, true);
+				if ( item != null ) {
+					m_listView.SelectedItems.Clear();
+					m_listView.Items[item.Index].Selected = true;
+					m_listView.FocusedItem = item;
+					m_listView.EnsureVisible(item.Index);
+					m_listView.Invalidate();
+					// The next search starts just after this match; for example, a match at index
+					// 4 makes Find Next start at 5.
+					m_nFindLastIndex = item.Index + 1;
+					found = true;
+				}
+			}
+			if ( ! found ) {
+                MessageBox.Show(_ResourceReader.GetString(1011));
+            }
+        }
+        private void findToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Find always restarts from the first item, while Find Next keeps the saved index.
+            m_nFindLastIndex = 0;
+            if (finder == null)
+            {
+                // The find form is created once and reused for later searches.
+                finder = new FindForm(_ResourceReader, new FindTextDelegate(Find), m_formParent);
+            }
+
+            // Focuses the list on the selected tab so the Focused checks below pick it. Indexes 0,
+            // 1 and 2 follow the designer order of blocks, strings and variables.
+            if (tabControlList.SelectedIndex == 0)
+                ListViewPostBlocks.Focus();
+            else if (tabControlList.SelectedIndex == 1)
+                ListViewStrings.Focus();
+            else if (tabControlList.SelectedIndex == 2)
+                ListViewVariables.Focus();
+
+            // The strings list is used when no list ends up focused.
+            m_listView = ListViewStrings;
+            if (ListViewStrings.Focused)
+                m_listView = ListViewStrings;
+            else if (ListViewVariables.Focused)
+                m_listView = ListViewVariables;
+            else if (ListViewPostBlocks.Focused)
+                m_listView = ListViewPostBlocks;
+
+            // The text of the first selected item, or an empty string, seeds the find form.
+            string strSel = "";
+            if (m_listView.SelectedItems.Count > 0)
+            {
+                strSel = m_listView.SelectedItems[0].Text;
+            }
+            finder.FindUsing(strSel);
+        }
+
+        private void findAgainToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Find(_ResourceReader, m_strFindLast);
+        }
+
+    }
+
+    /// <summary>
+    /// Lists window that restores its location, size and visibility from settings and saves them
+    /// again when it closes.
+    /// </summary>
+    public class PostListsView : MPListView
+    {
+
+        public PostListsView(NativeResourceReader resourceReader, ServerInterface serverInterface, MPDebugClientForm formParent)
+            : base(resourceReader, serverInterface, formParent)
+        {
+            Point location = Properties.Settings.Default.ListWindowLocation;
+            Location = Properties.Settings.Default.ListWindowLocation;
+            Size windowSize = Properties.Settings.Default.ListWindowClientSize;
+            Size = Properties.Settings.Default.ListWindowClientSize;
+            Visible = Properties.Settings.Default.postListsViewIsVisible;
+        }
+
+        public override void ListView_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // A user close only hides the window so it can be shown again, and other close reasons
+            // go ahead. Settings are saved in both cases.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Visible = false;
+                this.Hide();
+                e.Cancel = true;
+            }
+
+            Properties.Settings.Default.postListsViewIsVisible = Visible;
+            Properties.Settings.Default.ListWindowLocation = Location;
+            // Size is not the normal size while maximized or minimized, so RestoreBounds is stored
+            // instead.
+            if (WindowState == FormWindowState.Normal)
+            {
+                Properties.Settings.Default.ListWindowClientSize = Size;
+            }
+            else
+            {
+                Properties.Settings.Default.ListWindowClientSize = RestoreBounds.Size;
+            }
+            Properties.Settings.Default.Save();
+
+        }
+
+
+    }
+}

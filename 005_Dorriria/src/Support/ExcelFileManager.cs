@@ -1,0 +1,109 @@
+namespace Dorriria.Support
+{
+  using System;
+  using System.Runtime.InteropServices;
+
+  #region ExcelFileManager Support Class
+	public sealed partial class ExcelFileManager
+  {
+		private ExcelFileManager()
+    {
+    }
+
+    /// <summary>
+    /// Opens the workbook hidden. The native copy of the name is freed right after the call, so it
+    /// is valid only during that call.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+		public static unsafe bool OpenFile(String ExcelFileName)
+    {
+			sbyte* Ch;
+      bool  Result;
+      bool  Visible = false;
+
+      Ch = ConversionUtil.ToChar(ExcelFileName);
+      Result = openExcel(Ch, Visible);
+      ConversionUtil.FreeNativeString(Ch);
+
+			bool retval_ = Result;
+			return retval_;
+    }
+
+    public static void CloseFile()
+    {
+      closeExcel();
+    }
+
+    public static unsafe void SaveFile(String ExcelFileName)
+    {
+			sbyte* Ch;
+
+			Ch = ConversionUtil.ToChar(ExcelFileName);
+      saveExcel(Ch);
+      ConversionUtil.FreeNativeString(Ch);
+    }
+
+    public static unsafe void Write(String CellName, double Value)
+    {
+			sbyte* Ch;
+
+			Ch = ConversionUtil.ToChar(CellName);
+      writeExcelDouble(Ch, Value);
+			ConversionUtil.FreeNativeString(Ch);
+    }
+
+    public static unsafe void Write(String CellName, int Value)
+    {
+			sbyte* Ch;
+
+			Ch = ConversionUtil.ToChar(CellName);
+      writeExcelInt(Ch, Value);
+			ConversionUtil.FreeNativeString(Ch);
+    }
+
+    /// <summary>
+    /// Both native strings are freed only after the write returns.
+    /// </summary>
+    public static unsafe void Write(String CellName, String Value)
+    {
+			sbyte* Ch1;
+			sbyte* Ch2;
+
+			Ch1 = ConversionUtil.ToChar(CellName);
+			Ch2 = ConversionUtil.ToChar(Value);
+			writeExcelString(Ch1, Ch2);
+			ConversionUtil.FreeNativeString(Ch1);
+			ConversionUtil.FreeNativeString(Ch2);
+    }
+
+    /// <summary>
+    /// The native copy of the incoming Value is the buffer the cell text is read into. On success
+    /// Value is rebuilt from that buffer; on failure Value is left as it was passed.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+		public static unsafe bool Read(String CellName, ref String Value)
+    {
+			sbyte* Ch;
+			sbyte* Ch2;
+      bool Result;
+
+			Ch = ConversionUtil.ToChar(Value);
+			Ch2 = ConversionUtil.ToChar(CellName);
+			Result = readExcelString(Ch2, Ch);
+
+      if (Result)
+      {
+        Value = new String(Ch);
+      }
+
+			ConversionUtil.FreeNativeString(Ch);
+			ConversionUtil.FreeNativeString(Ch2);
+			bool retval_ = Result;
+			return retval_;
+    }
+
+  } // End of ExcelFileManager Class
+
+  #endregion
+
+} // End of namespace

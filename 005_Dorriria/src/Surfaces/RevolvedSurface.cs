@@ -1,0 +1,39 @@
+namespace Dorriria.Surfaces
+{
+  using System;
+  using Dorriria.Database;
+	using Dorriria.App.Exceptions;
+  using Dorriria.IO.Types;
+  using Dorriria.Math;
+  using Dorriria.Support;
+
+  #region RevolvedSurface Database Data Type Class
+  /// <summary>
+  /// Created only inside this assembly from an ID. The axis, angle and curve fields all stay at
+  /// their defaults until assigned.
+  /// </summary>
+  public sealed class RevolvedSurface : SurfaceGeometry
+  {
+		#region PUBLIC CONSTRUCTORS
+
+    internal RevolvedSurface(int ID) : base(ID)
+    {
+    }
+		#endregion
+
+    #region PUBLIC DATA MEMBERS
+
+    public Point3D                AxisVector;
+    public Point3D                AxisOrigin;
+    public double                 StartAngle;
+    public double                 EndAngle;
+    public Geometry               RevolutionAxisLine;
+    public Geometry               BaseCurve;
+
+    #endregion
+
+  } // End of RevolvedSurface Class
+
+  #endregion
+
+} // End of namespace
