@@ -7,7 +7,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace CNCResourceReader {
+namespace VelsaTo.QualityControl.UpdateManager {
 // Native resource reader for unmanaged C++ win32 API resources section.
 // @version 1.0 16.08.2012
 	public class NativeResourceReader {
@@ -30,6 +30,20 @@ namespace CNCResourceReader {
 				Marshal.FreeHGlobal( f );
 			}
 		}
+
+		/// <summary>
+		/// Returns the text of string resource id from the loaded library; an id the library
+		/// lacks, or a library that did not load, gives an empty string, never null.
+		/// </summary>
+		public string GetString(int id) {
+			unsafe {
+				char* text = stackalloc char[MaxStringLength];
+				int length = Module.LoadStringW( _ResourceHandle, (uint)id, text, MaxStringLength );
+				return new string( text, 0, length );
+			}
+		}
+
+		const int MaxStringLength = 4096;
 
 		unsafe private HINSTANCE__ *_ResourceHandle;
 	};

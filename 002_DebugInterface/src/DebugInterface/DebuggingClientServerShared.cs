@@ -72,6 +72,40 @@ namespace DebugInterface
         {
             return "^^^^^^^^^^^";
         }
+        /// <summary>
+        /// Asks the engine for the variable named in query and copies its answer back into query.
+        /// </summary>
+        public unsafe bool GetVariable(ref VariableQueryRef query)
+        {
+            if (unmanagedCallHandler == null)
+                return false;
+            VariableQuery engineQuery = new VariableQuery(query);
+            bool found = Marshal.GetDelegateForFunctionPointer<IUnmanagedDebuggingCalls.GetVariableCall>(unmanagedCallHandler->GetVariable)(ref engineQuery);
+            engineQuery.CopyTo(query);
+            return found;
+        }
+        /// <summary>
+        /// Asks the engine for the position on top of its call stack; false when there is none.
+        /// </summary>
+        public unsafe bool GetCurrent(ref string fileName, ref string fileLine, ref string fileColumn)
+        {
+            if (unmanagedCallHandler == null)
+                return false;
+            VariableQuery position = new VariableQuery();
+            bool found = Marshal.GetDelegateForFunctionPointer<IUnmanagedDebuggingCalls.GetCurrentCall>(unmanagedCallHandler->GetCurrent)(ref position);
+            fileName = position.s;
+            fileLine = position.s1;
+            fileColumn = position.s2;
+            return found;
+        }
+        /// <summary>
+        /// Lets the engine drop the position that GetCurrent returned last.
+        /// </summary>
+        public unsafe void CleanUpStack()
+        {
+            if (unmanagedCallHandler != null)
+                Marshal.GetDelegateForFunctionPointer<IUnmanagedDebuggingCalls.CleanUpStackCall>(unmanagedCallHandler->CleanUpStack)();
+        }
         public ServerInterface()
         {        
             System.Console.WriteLine("server created");
