@@ -61,9 +61,9 @@ namespace Dorriria.Nesting.Types
             // a comma in some locales.
             responseStringCompleteMaster.AppendFormat("{0}", this.Data);
             
-            System.Guid guidTemp = System.Type.GetType("System.Boolean", true, true).GUID;
+            System.Type typeTemp = System.Type.GetType("System.Boolean", true, true);
             // Data.GetType() throws if Data is null, for example a null string item.
-            if (this.Data.GetType().GUID == guidTemp)
+            if (this.Data.GetType() == typeTemp)
                 if ((Boolean)(Object)Data)
                     responseStringCompleteMaster = new System.Text.StringBuilder("TRUE");
                 else
@@ -92,30 +92,30 @@ namespace Dorriria.Nesting.Types
         {
             // Always true on success; failures throw instead of returning false.
             Boolean RetVal;
-            System.Guid guidTemp = System.Type.GetType("System.Int32", true, true).GUID;
-            // Types are matched by comparing runtime type GUIDs. Only Int32, Int16, Boolean,
+            System.Type typeTemp = System.Type.GetType("System.Int32", true, true);
+            // Types are matched by comparing runtime types. Only Int32, Int16, Boolean,
             // Double and String are supported.
-            if (this.Data.GetType().GUID == guidTemp)
+            if (this.Data.GetType() == typeTemp)
                 this.Data = (T)(Object)Convert.ToInt32(DataString);
             else
             {
-                guidTemp = System.Type.GetType("System.Int16", true, true).GUID;
-                if (this.Data.GetType().GUID == guidTemp)
+                typeTemp = System.Type.GetType("System.Int16", true, true);
+                if (this.Data.GetType() == typeTemp)
                     this.Data = (T)(Object)Convert.ToInt16(DataString);
                 else
                 {
-                    guidTemp = System.Type.GetType("System.Boolean", true, true).GUID;
-                    if (this.Data.GetType().GUID == guidTemp)
+                    typeTemp = System.Type.GetType("System.Boolean", true, true);
+                    if (this.Data.GetType() == typeTemp)
                         this.Data = (T)(Object)Convert.ToBoolean(DataString);
                     else
                     {
-                        guidTemp = System.Type.GetType("System.Double", true, true).GUID;
-                        if (this.Data.GetType().GUID == guidTemp)
+                        typeTemp = System.Type.GetType("System.Double", true, true);
+                        if (this.Data.GetType() == typeTemp)
                             this.Data = (T)(Object)Convert.ToDouble(DataString);
                         else
                         {
-                            guidTemp = System.Type.GetType("System.String", true, true).GUID;
-                            if (this.Data.GetType().GUID == guidTemp)
+                            typeTemp = System.Type.GetType("System.String", true, true);
+                            if (this.Data.GetType() == typeTemp)
                                 this.Data = (T)(Object)DataString;
                             else
                                 throw new Dorriria.App.Exceptions.TypeMismatchException("Nesting Item class encountered a data type it doesn't recognize.");
