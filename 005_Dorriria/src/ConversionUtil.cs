@@ -137,6 +137,16 @@ namespace Dorriria
         }
 
         /// <summary>
+        /// Converts a .NET Framework <c>bool</c> to a Dorriria API <c>bool_t</c> value: 1 for <c>true</c>, 0 for <c>false</c>.
+        /// </summary>
+        /// <param name="InputBool">A value to be converted to a Dorriria API value.</param>
+        /// <returns>A Dorriria API <c>bool_t</c> value.</returns>
+        public static sbyte ToSByte(bool InputBool)
+        {
+            return (sbyte)(InputBool ? 1 : 0);
+        }
+
+        /// <summary>
         /// Converts a Dorriria API <c>bool_t</c> value to a .NET Framework value.
         /// <para>
         /// Returns a value indicating whether the parameter's value is greater than zero (<c>true</c>), or not (<c>false</c>).

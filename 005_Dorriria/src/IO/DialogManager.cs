@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Dorriria.App;
 using Dorriria.Database;
 using Dorriria.Database.Types;
-using Dorriria.Geometry;
 using Dorriria.IO;
 using Dorriria.IO.Types;
 using Dorriria.Math;

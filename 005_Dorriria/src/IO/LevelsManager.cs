@@ -4,7 +4,6 @@ using Dorriria.App;
 using Dorriria.Math;
 using Dorriria.Support;
 using Dorriria.App.Types;
-using Dorriria.Geometry;
 
 namespace Dorriria.IO
 {

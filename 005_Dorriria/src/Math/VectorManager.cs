@@ -189,6 +189,23 @@ namespace Dorriria.Math
         }
 
         /// <summary>
+        /// Rotates the given 3-dimensional vector around the specified axis through the origin,
+        /// counterclockwise when the axis points at the viewer.
+        /// </summary>
+        /// <param name="Point">The vector to rotate.</param>
+        /// <param name="Axis">The axis about which to rotate the vector; its length does not matter.</param>
+        /// <param name="RotationAngle">The angle of rotation in radians.</param>
+        /// <returns>The rotated vector.</returns>
+        public static Point3D Rotate(Point3D Point, Point3D Axis, double RotationAngle)
+        {
+            // Rodrigues' formula: v cos a + (k x v) sin a + k (k . v)(1 - cos a), k the unit axis.
+            Point3D unitAxis = VectorManager.Normalize(Axis);
+            double cosine = System.Math.Cos(RotationAngle);
+            Point3D rotated = VectorManager.LinearCombination(Point, cosine, VectorManager.Cross(unitAxis, Point), System.Math.Sin(RotationAngle));
+            return VectorManager.Add(rotated, VectorManager.Scale(unitAxis, VectorManager.Dot(unitAxis, Point) * (1 - cosine)));
+        }
+
+        /// <summary>
         /// Rotates the given 2-dimensional vector using the given anchor point as the
         /// center of rotation.
         /// </summary>
@@ -205,9 +222,9 @@ namespace Dorriria.Math
         /// <returns>The rotated vector.</returns>
         public static Point2D Rotate(Point2D Point, Point2D AnchorPoint, double Cosine, double Sine)
         {
-            Point2D returnPoint = null;
-            Point2D tempPoint = null;
-            Point2D subtractPoint = null;
+            Point2D returnPoint;
+            Point2D tempPoint;
+            Point2D subtractPoint;
             subtractPoint = VectorManager.Subtract(Point,AnchorPoint);
             // This is the standard 2D rotation matrix applied to the offset from the anchor. A
             // positive sine turns counterclockwise. For example, cos 0 and sin 1 map the offset

@@ -4,8 +4,6 @@ using Dorriria.App;
 using Dorriria.App.Exceptions;
 using Dorriria.Database;
 using Dorriria.Database.Types;
-using Dorriria.Geometry;
-using Dorriria.Geometry.Builders;
 using Dorriria.Math;
 using Dorriria.Operations.Types;
 using Dorriria.Support;

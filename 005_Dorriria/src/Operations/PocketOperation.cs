@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 
 using Dorriria.Database;
 using Dorriria.Database.Types;
-using Dorriria.Geometry;
-using Dorriria.Geometry.Builders;
 using Dorriria.Math;
 using Dorriria.Operations.Types;
 using Dorriria.Support;

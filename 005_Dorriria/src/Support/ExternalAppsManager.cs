@@ -1,3 +1,4 @@
+using static Module1; // the host's module functions and globals, called unqualified
 namespace Dorriria.Support
 {
   using System;

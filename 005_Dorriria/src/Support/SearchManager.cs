@@ -7,7 +7,6 @@ using Dorriria.App;
 using Dorriria.Math;
 using Dorriria.Support;
 using Dorriria.App.Types;
-using Dorriria.Geometry;
 
 namespace Dorriria.Support
 {

@@ -1,0 +1,9 @@
+namespace Dorriria.Curves
+{
+    /// <summary>
+    /// An arc of the part's geometry.
+    /// </summary>
+    public class ArcGeometry : Dorriria.Database.CurveGeometry
+    {
+    }
+}
