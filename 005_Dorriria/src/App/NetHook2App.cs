@@ -20,6 +20,14 @@ namespace Dorriria.App
     public class NetHook2App : INetHook2App
     {
         /// <summary>
+        /// An add-in starts here: from now on its thread reads and writes numbers with '.'.
+        /// </summary>
+        public NetHook2App()
+        {
+            SetDorririaStyleNumericProcessing();
+        }
+
+        /// <summary>
         /// Replaces the calling thread's culture and UI culture with copies of the same locale
         /// whose decimal separator is forced to ".". New CultureInfo objects are built because the
         /// current ones may be read-only, and passing false ignores the user's own regional
