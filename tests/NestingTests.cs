@@ -1,6 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
+using Dorriria.App;
 using Dorriria.App.Exceptions;
+using Dorriria.App.Types;
 using Dorriria.Nesting;
 using Xunit;
 
@@ -9,6 +13,23 @@ using Xunit;
 /// </summary>
 public class NestingTests
 {
+    /// <summary>
+    /// An add-in whose command widens the gap of a job file by 0.25. Not public, so the loader
+    /// still finds this assembly's one add-in.
+    /// </summary>
+    class GapAddIn : NetHook2App
+    {
+        public string JobPath;
+
+        public override MCamReturn Run(int param)
+        {
+            NestingFile file = new NestingFile(JobPath);
+            file.Params.Gap.Data += 0.25;
+            file.Commit();
+            return MCamReturn.NoErrors;
+        }
+    }
+
     static string WriteFile(string text)
     {
         string path = Path.GetTempFileName();
@@ -74,5 +95,26 @@ public class NestingTests
 
         // The number after [SHEET goes through Convert.ToInt32, whose FormatException is not caught.
         Assert.Throws<FormatException>(() => new NestingFile(WriteFile("[SHEETX]\nWIDTH=1\n")));
+    }
+
+    [Fact]
+    public void AnAddInReadsAndWritesNumbersWithADotUnderACommaCulture()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture, uiCulture = Thread.CurrentThread.CurrentUICulture;
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string path = WriteFile("[PARAMETERS]\nGAP=0.5\n");
+            // Created as the loader creates an add-in, whose start sets the thread's decimals.
+            GapAddIn addIn = new GapAddIn();
+            addIn.JobPath = path;
+            Assert.Equal(MCamReturn.NoErrors, addIn.Run(0));
+            Assert.Contains("GAP=0.75", File.ReadAllText(path));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = uiCulture;
+        }
     }
 }
