@@ -109,9 +109,7 @@ namespace Dorriria.IO {
 		/// </summary>
 		public unsafe static int GradientBackgroundStartColor {
 			get { return *__imp_gr_gradient_start_color; }
-			// Only the low byte of value is written, so a color above 127 or below -128 is
-			// truncated; the getter reads the full int back.
-			set { *(sbyte*)__imp_gr_gradient_start_color = (sbyte)value; }
+			set { *__imp_gr_gradient_start_color = value; }
 		}
 
 		/// <summary>
@@ -119,8 +117,7 @@ namespace Dorriria.IO {
 		/// </summary>
 		public unsafe static int GradientBackgroundEndColor {
 			get { return *__imp_gr_gradient_end_color; }
-			// As with the start color, only one byte of the value is stored.
-			set { *(sbyte*)__imp_gr_gradient_end_color = (sbyte)value; }
+			set { *__imp_gr_gradient_end_color = value; }
 		}
 
 		#region Internals
