@@ -5,5 +5,13 @@ namespace Dorriria.Curves
     /// </summary>
     public class ArcGeometry : Dorriria.Database.CurveGeometry
     {
+        public ArcGeometry()
+        {
+        }
+
+        internal ArcGeometry(int ID)
+            : base(ID)
+        {
+        }
     }
 }

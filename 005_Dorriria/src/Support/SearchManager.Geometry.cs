@@ -1,23 +1,123 @@
+using System;
+using System.Collections.Generic;
+using Dorriria.Curves;
 using Dorriria.Database;
 using Dorriria.Database.Types;
+using Dorriria.IO;
+using Dorriria.Solids;
+using Dorriria.Surfaces;
 
 namespace Dorriria.Support
 {
     // The searches of the part's geometry and views.
+    //
+    // Level -1 means the main level: the overloads that take no level pass -1, and their comments
+    // say they search "on the Main Level". Any other number is the level searched; one outside 1
+    // to 65535 (the range LevelsManager checks) matches nothing.
     public sealed partial class SearchManager
     {
-        public static Geometry[] GetGeometry(GeometryMask GeometryTypes, SelectionMask SelectionTypes, int Level) { throw new System.NotImplementedException(Pending.Entities); }
+        // The kinds of GeometryMask that stand for surfaces and solids.
+        private const int SurfaceKinds = 0x0100;
+        private const int SolidKinds = 0x10000;
 
-        public static SolidGeometry[] GetSolidGeometry(SelectionMask SelectionTypes, int Level) { throw new System.NotImplementedException(Pending.Entities); }
+        public static Geometry[] GetGeometry(GeometryMask GeometryTypes, SelectionMask SelectionTypes, int Level)
+        {
+            return Search(GeometryTypes.BitValue(), SelectionTypes, Level).ToArray();
+        }
 
-        public static SurfaceGeometry[] GetSurfaceGeometry(SelectionMask SelectionTypes, int Level) { throw new System.NotImplementedException(Pending.Entities); }
+        public static SolidGeometry[] GetSolidGeometry(SelectionMask SelectionTypes, int Level)
+        {
+            return Search(SolidKinds, SelectionTypes, Level).ConvertAll(Found => (SolidGeometry)Found).ToArray();
+        }
+
+        public static SurfaceGeometry[] GetSurfaceGeometry(SelectionMask SelectionTypes, int Level)
+        {
+            return Search(SurfaceKinds, SelectionTypes, Level).ConvertAll(Found => (SurfaceGeometry)Found).ToArray();
+        }
 
         public static MCView[] GetViews(short ViewID) { throw new System.NotImplementedException(Pending.Entities); }
 
-        public static bool IsAnyGeometry(GeometryMask GeometryTypes, SelectionMask SelectionTypes, int Level) { throw new System.NotImplementedException(Pending.Entities); }
+        public static bool IsAnyGeometry(GeometryMask GeometryTypes, SelectionMask SelectionTypes, int Level)
+        {
+            return NextMatch(0, GeometryTypes.BitValue(), SelectionTypes, Level) != 0;
+        }
 
-        public static bool IsAnySolidGeometry(SelectionMask SelectionTypes, int Level) { throw new System.NotImplementedException(Pending.Entities); }
+        public static bool IsAnySolidGeometry(SelectionMask SelectionTypes, int Level)
+        {
+            return NextMatch(0, SolidKinds, SelectionTypes, Level) != 0;
+        }
 
-        public static bool IsAnySurfaceGeometry(SelectionMask SelectionTypes, int Level) { throw new System.NotImplementedException(Pending.Entities); }
+        public static bool IsAnySurfaceGeometry(SelectionMask SelectionTypes, int Level)
+        {
+            return NextMatch(0, SurfaceKinds, SelectionTypes, Level) != 0;
+        }
+
+        /// <summary>
+        /// The ID of the part's next entity after ID After that matches; 0 when there is none.
+        /// </summary>
+        private static int NextMatch(int After, int Kinds, SelectionMask SelectionTypes, int Level)
+        {
+            if (Level == -1)
+                Level = LevelsManager.GetMainLevel();
+            if ((Level < 1) || (Level > 0xFFFF))
+                return 0;
+            return Module1.next_ent(After, Kinds, SelectionTypes.BitValue(), Level);
+        }
+
+        /// <summary>
+        /// Every matching entity, each loaded by its ID as an object of its class.
+        /// </summary>
+        private static unsafe List<Geometry> Search(int Kinds, SelectionMask SelectionTypes, int Level)
+        {
+            List<Geometry> Found = new List<Geometry>();
+            NativeEntity Ent;
+            for (int ID = NextMatch(0, Kinds, SelectionTypes, Level); ID != 0; ID = NextMatch(ID, Kinds, SelectionTypes, Level))
+            {
+                Module1.get_ent(ID, &Ent);
+                Geometry Loaded = Load(ID, Ent.type, Ent.subtype);
+                if (Loaded != null)
+                    Found.Add(Loaded);
+            }
+            return Found;
+        }
+
+        /// <summary>
+        /// The entity of that ID, kind and subtype (see NativeEntity), loaded as an object of its class;
+        /// null for points, which have no class.
+        /// </summary>
+        private static Geometry Load(int ID, int Kind, int Subtype)
+        {
+            switch (Kind)
+            {
+                case 0x0002: return new LineGeometry(ID);
+                case 0x0004: return new ArcGeometry(ID);
+                case 0x0008: return new PSplineCurve(ID);
+                case 0x0080: return new NURBSCurve(ID);
+            }
+            if (Kind == SolidKinds)
+            {
+                switch (Subtype)
+                {
+                    case 1: return new BlockSolid(ID);
+                    case 2: return new TorusSolid(ID);
+                    case 3: return new ConeSolid(ID);
+                    case 4: return new CylinderSolid(ID);
+                    default: return new SphereSolid(ID);
+                }
+            }
+            if (Kind != SurfaceKinds)
+                return null;
+            switch (Subtype)
+            {
+                case 1: return new NURBSSurface(ID);
+                case 2: return new LoftedSurface(ID);
+                case 3: return new PiecewisePolynomialSurface(ID);
+                case 4: return new DraftSurface(ID);
+                case 5: return new RevolvedSurface(ID);
+                case 6: return new OffsetSurface(ID);
+                case 7: return new FilletSurface(ID);
+                default: return new TrimmedSurface(ID);
+            }
+        }
     }
 }
