@@ -157,6 +157,15 @@ public class DorririaGeometryTests
     }
 
     [Fact]
+    public void TheViewsAreFoundAllOrByNumber()
+    {
+        Assert.True(SearchManager.GetViews().Length >= 6);
+        Assert.Equal(2, Assert.Single(SearchManager.GetViews(2)).ViewNumber);
+        Assert.Equal(6, SearchManager.GetSystemView((Dorriria.IO.Types.GraphicsViewType)6).ViewNumber);
+        Assert.Empty(SearchManager.GetViews(999));
+    }
+
+    [Fact]
     public void ASolidIsRefused()
     {
         Assert.Throws<SolidsNotAllowedException>(() => new BlockSolid());

@@ -35,7 +35,21 @@ namespace Dorriria.Support
             return Search(SurfaceKinds, SelectionTypes, Level).ConvertAll(Found => (SurfaceGeometry)Found).ToArray();
         }
 
-        public static MCView[] GetViews(short ViewID) { throw new System.NotImplementedException(Pending.Entities); }
+        /// <summary>
+        /// The host's views of that number; ViewID -1 (what GetViews() passes) asks for every view.
+        /// </summary>
+        public static unsafe MCView[] GetViews(short ViewID)
+        {
+            List<MCView> Found = new List<MCView>();
+            view_ent* View;
+            for (int Index = 0; (View = Module1.get_view_ent(Index)) != null; Index++)
+            {
+                MCView Cast = (ViewID == -1 || View->view_n == ViewID) ? Typecaster.ViewCaster(View) : null;
+                if (Cast != null)
+                    Found.Add(Cast);
+            }
+            return Found.ToArray();
+        }
 
         public static bool IsAnyGeometry(GeometryMask GeometryTypes, SelectionMask SelectionTypes, int Level)
         {

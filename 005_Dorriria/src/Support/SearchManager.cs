@@ -358,6 +358,7 @@ namespace Dorriria.Support
          {
             // The error box is modal, so execution waits here until the user closes it.
             Dorriria.IO.DialogManager.Error("View: " + id.ToString(), "Could not get the System View!");
+            return null;
          }
          return Views[0];         
       }
