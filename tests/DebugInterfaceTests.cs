@@ -12,8 +12,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Plays both ends of the debugging link in this process: the client listening on 12300 and the
-/// debugged process serving ServerInterface on 12301.
+/// Plays both ends of the debugging link in this process: the client listening on 12300 (started
+/// once per process, as the debugger's main window starts it) and the debugged process serving
+/// ServerInterface on 12301.
 /// </summary>
 public static class DebugLink
 {
@@ -23,7 +24,7 @@ public static class DebugLink
     {
         if (s_server == null)
         {
-            s_server = ClientInterface.StartClientInterface(handler);
+            s_server = MPDebugClient.MPDebugClientForm.StartClientInterfaceOnce(handler);
             IDictionary properties = new Hashtable();
             properties["name"] = "debugged";
             properties["port"] = 12301;

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MPDebugClient;
 using Xunit;
@@ -175,5 +177,90 @@ public class MPDebugClientTests : IDisposable
         Assert.True(form.m_listsView.Visible);
         Assert.Equal(0, NCList(form.m_NCFormView).Columns[2].Width);
         Assert.Equal(100, NCList(form.m_NCFormView).Columns[1].Width);
+    }
+
+    /// <summary>
+    /// Replays a run of the stand-in debugged process over the real remoting link: its engine
+    /// answers ServerInterface on 12301 while this thread runs the windows.
+    /// </summary>
+    void Replay(PostRun run)
+    {
+        DebugLink.Server(form);
+        run.ServeEngine();
+        Exception failure = null;
+        System.Threading.Thread replay = new System.Threading.Thread(() =>
+        {
+            try { run.Replay(DebugLink.Client()); }
+            catch (Exception e) { failure = e; }
+        });
+        replay.Start();
+        while (replay.IsAlive)
+            Application.DoEvents();
+        Assert.Null(failure);
+    }
+
+    static PostRun SampleRun()
+    {
+        string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample");
+        return new PostRun(Path.Combine(sample, "post.pst"), Path.Combine(sample, "part.nci"), Path.Combine(sample, "part.run"));
+    }
+
+    static RichTextBox TextOf(Form view)
+    {
+        return (RichTextBox)view.Controls.Find("FocusedTextBox", true)[0];
+    }
+
+    static void Raise(Control control, string handler, EventArgs e)
+    {
+        typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        Application.DoEvents();
+    }
+
+    [Fact]
+    public void ASessionFillsTheViewsAndADoubleClickOnAnNCRowShowsItsPostAndNCILines()
+    {
+        Replay(SampleRun());
+
+        TabControl tabs = (TabControl)form.m_NCFormView.Controls.Find("tabControlFocusedView", true)[0];
+        ListView nc = (ListView)tabs.TabPages[0].Controls[0];
+        Assert.Equal(new[] { "%", "O1000 (SAMPLE)", "G21 G90", "G0 X0 Y0 Z5", "G1 X10 Y0 Z-1 F200", "G1 X10 Y10 Z-1 F0", "G0 X10 Y10 Z5", "M30", "%" },
+            nc.Items.Cast<ListViewItem>().Select(row => row.SubItems[3].Text.Replace("-> ", "")));
+        Assert.Equal("[PST:12,9]post.pst: feed rate must be positive [NCI:4]\nno tool change before the first move\n", TextOf(form.m_ERRFormView).Text);
+        Assert.Contains("post.pst[PST:12,1][NCI:4]", form.m_stackView.stack.Items.Cast<string>());
+        Assert.Equal(new[] { "x", "y", "z", "feed" }, form.m_listsView.ListViewVariables.Items.Cast<ListViewItem>().Select(item => item.Text));
+        Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is Splash));
+
+        nc.Items[4].Selected = true;
+        Raise(nc, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+        Assert.Equal("out \"G1 X\" x \" Y\" y \" Z\" z \" F\" feed", TextOf(form.m_PSTView).SelectedText);
+        Assert.Equal("feed 10 0 -1 200", TextOf(form.m_NCIView).SelectedText);
+
+        int runs = tabs.TabPages.Count;
+        Replay(SampleRun());
+        Assert.Equal(runs + 1, tabs.TabPages.Count);
+        Assert.Equal(9, ((ListView)tabs.TabPages[0].Controls[0]).Items.Count);
+    }
+
+    [Fact]
+    public void DoubleClicksOnAnErrorAndAHistoryEntryJumpAndOneOnAnErrorWithNoPostLocationMovesNothing()
+    {
+        Replay(SampleRun());
+        RichTextBox errors = TextOf(form.m_ERRFormView);
+        RichTextBox pst = TextOf(form.m_PSTView), nci = TextOf(form.m_NCIView);
+
+        errors.Select(3, 0);
+        Raise(errors, "OnDoubleClick", EventArgs.Empty);
+        Assert.Equal("fail \"feed rate must be positive\"", pst.SelectedText);
+        Assert.Equal("feed 10 10 -1 0", nci.SelectedText);
+
+        form.m_stackView.stack.SelectedItem = "post.pst[PST:8,1][NCI:5]";
+        Raise(form.m_stackView.stack, "OnDoubleClick", EventArgs.Empty);
+        Assert.Equal("    out \"G0 X\" x \" Y\" y \" Z\" z", pst.SelectedText);
+        Assert.Equal("rapid 10 10 5", nci.SelectedText);
+
+        errors.Select(errors.Text.IndexOf("no tool"), 0);
+        Raise(errors, "OnDoubleClick", EventArgs.Empty);
+        Assert.Equal("    out \"G0 X\" x \" Y\" y \" Z\" z", pst.SelectedText);
+        Assert.Equal("rapid 10 10 5", nci.SelectedText);
     }
 }

@@ -105,7 +105,8 @@ namespace MPDebugClient
                 {
                     nBegin = strLine.LastIndexOf(':', nBegin - 1);
                 }
-                if ((nEnd - nBegin) > 3)
+                // At least one digit stands between them, as in "[NCI:4]".
+                if ((nEnd - nBegin) > 1)
                 {
                     string szarray = strLine.Substring(nBegin + 1, nEnd - 1 - nBegin);
                     if (!szarray.Equals(""))

@@ -90,6 +90,31 @@ namespace MPDebugClient
         }
 
         /// <summary>
+        /// Shows text, such as a file that the debugged process names, in the text box.
+        /// </summary>
+        public void SetText(string text)
+        {
+            FocusedTextBox.Text = text;
+        }
+
+        /// <summary>
+        /// Selects line (from 1) from column (from 1) to the line's end, and shows it; a line that
+        /// the text lacks selects nothing.
+        /// </summary>
+        public void SelectLine(int line, int column)
+        {
+            if (line < 1 || line > FocusedTextBox.Lines.Length)
+                return;
+            int nStart = FocusedTextBox.GetFirstCharIndexFromLine(line - 1);
+            int nEnd = nStart + FocusedTextBox.Lines[line - 1].Length;
+            int nFrom = Math.Min(nStart + Math.Max(column, 1) - 1, nEnd);
+            Show();
+            Activate();
+            FocusedTextBox.Select(nFrom, nEnd - nFrom);
+            FocusedTextBox.ScrollToCaret();
+        }
+
+        /// <summary>
         /// A text view is where the main window's Find and Find Next search.
         /// </summary>
         private void FocusedTextBox_Enter(object sender, EventArgs e)

@@ -55,9 +55,40 @@ namespace MPDebugClient
 
         }
 
+        //--------------------------------------------------------------
+        // PROCEDURE: UpdateContents
+        //	Fills the post blocks, strings and variables (lists 0, 1 and 2) from the debugged
+        //	process: item cachedPosition of list cachedList, until the server has no more.
+        //--------------------------------------------------------------
         public void UpdateContents()
         {
-
+            ListView[] lists = { listViewPostBlocks, listViewStrings, listViewVariables };
+            for (int nList = 0; nList < lists.Length; nList++)
+            {
+                ListView listView = lists[nList];
+                listView.BeginUpdate();
+                listView.Items.Clear();
+                if (listView.Columns.Count == 0)
+                {
+                    listView.Columns.Add(string.Format(_ResourceReader.GetString(1109)), 150);
+                    listView.Columns.Add(string.Format(_ResourceReader.GetString(1110)), 300);
+                }
+                try
+                {
+                    VariableQueryRef query = new VariableQueryRef("");
+                    query.varType = VariableQuery.VarTypes.List;
+                    query.cachedList = nList;
+                    while (m_debugServer.GetVariable(ref query))
+                    {
+                        listView.Items.Add(new ListViewItem(new string[] { query.s, query.s1 }));
+                        query.cachedPosition++;
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+                listView.EndUpdate();
+            }
         }
         //--------------------------------------------------------------
         // PROCEDURE: Find

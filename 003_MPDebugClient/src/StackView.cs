@@ -206,8 +206,7 @@ namespace MPDebugClient
                     try
                     {
                         int c = Convert.ToInt32(linecol);
-                        // The handler receives one more than the shown number, so 40 becomes 41.
-                        c++;
+                        // The handler receives the shown number, as from the NC and error views.
                         OnMoveFocusNCI(c);
                     }
                     catch (Exception f)
