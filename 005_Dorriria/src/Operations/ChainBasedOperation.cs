@@ -59,6 +59,11 @@ namespace Dorriria.Operations
             return Commit(Op, true);
         }
 
+        internal override void RetrieveGeometry()
+        {
+            RetrieveChains();
+        }
+
         public virtual void SetChainArray(Chain[] NewChainArray)
         {
             // The previous array is freed before the new one is stored, so callers must not use

@@ -1,4 +1,6 @@
+using System;
 using Dorriria.Database;
+using Dorriria.Support;
 
 namespace Dorriria.Operations
 {
@@ -9,14 +11,39 @@ namespace Dorriria.Operations
 
         public static Operation ImportOperation(string FilePath, string OperationName, bool SetOpViewsToCurrentSystemViews, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
 
-        public static void UnSelectOperations(Operation[] OpsToUnSelect, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
+        public static void UnSelectOperations(Operation[] OpsToUnSelect, bool Unused)
+        {
+            foreach (Operation Op in OpsToUnSelect)
+                NativeMethods.OMselectOperation(Op.ID, 0);
+        }
 
-        public static void SelectOperations(Operation[] OpsToSelect, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
+        public static void SelectOperations(Operation[] OpsToSelect, bool Unused)
+        {
+            foreach (Operation Op in OpsToSelect)
+                NativeMethods.OMselectOperation(Op.ID, 1);
+        }
 
-        public static void UnSelectAllOperations() { throw new System.NotImplementedException(Pending.Toolpaths); }
+        public static void UnSelectAllOperations()
+        {
+            UnSelectOperations(SearchManager.GetOperations(true), false);
+        }
 
-        public static void PostAllOperations(string NCDestinationPath, bool EditNCAfterwords, bool AlsoCreateNCIFile, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
+        public static void PostAllOperations(string NCDestinationPath, bool EditNCAfterwords, bool AlsoCreateNCIFile, bool Unused)
+        {
+            PostOperations(SearchManager.GetOperations(), NCDestinationPath, EditNCAfterwords, AlsoCreateNCIFile, Unused);
+        }
 
-        public static void PostOperations(Operation[] OpsToPost, string NCDestinationPath, bool EditNCAfterwords, bool AlsoCreateNCIFile, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
+        /// <summary>
+        /// Posts the operations through the host's post processor: an NC file for each in the
+        /// folder (the host's own when null).
+        /// </summary>
+        public static unsafe void PostOperations(Operation[] OpsToPost, string NCDestinationPath, bool EditNCAfterwords, bool AlsoCreateNCIFile, bool Unused)
+        {
+            int[] IDs = Array.ConvertAll(OpsToPost, Op => Op.ID);
+            sbyte* Folder = ConversionUtil.ToChar(NCDestinationPath);
+            fixed (int* First = IDs)
+                NativeMethods.OMpostOperations(First, IDs.Length, Folder, ConversionUtil.ToSByte(EditNCAfterwords), ConversionUtil.ToSByte(AlsoCreateNCIFile));
+            ConversionUtil.FreeString(Folder);
+        }
     }
 }

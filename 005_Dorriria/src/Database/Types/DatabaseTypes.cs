@@ -24,19 +24,50 @@ namespace Dorriria.Database.Types
     }
 
     /// <summary>
-    /// The kinds of tools; Undefined matches any.
+    /// The kinds of tools, one per tool class (Drill: DrillTool); Undefined matches any.
     /// </summary>
     public enum ToolType
     {
         Undefined,
+        EndMillFlat,
+        EndMillSpherical,
+        EndMillBullnose,
+        Drill,
+        BlockDrill,
+        CenterDrill,
+        SpotDrill,
+        TapRH,
+        TapLH,
+        Reamer,
+        Bore,
+        CounterBore,
+        CounterSink,
+        ChamferMill,
+        FaceMill,
+        SlotMill,
+        RadiusMill,
+        DoveMill,
+        TaperedMill,
+        LollipopMill,
+        Engrave,
+        BradPointDrill,
     }
 
     /// <summary>
-    /// The kinds of operations; Undefined matches any.
+    /// The kinds of operations, one per operation class (Contour: ContourOperation); Undefined
+    /// matches any.
     /// </summary>
     public enum OperationType
     {
         Undefined,
+        Contour,
+        Pocket,
+        Drill,
+        Engrave,
+        HelixBore,
+        CircleMill,
+        BlockDrill,
+        Nesting,
     }
 
     /// <summary>

@@ -9,13 +9,18 @@ namespace Dorriria.Operations.Types
     }
 
     /// <summary>
-    /// A contour's subtype: Basic3D and Chamfer3D are 3-D only, Basic is 2-D and 3-D.
+    /// A contour's subtype: Basic3D and Chamfer3D are 3-D only, Basic is 2-D and 3-D, and the
+    /// others, each with its settings on ContourOperation, are 2-D only.
     /// </summary>
     public enum ContourSubtypeType
     {
         Basic,
         Basic3D,
         Chamfer3D,
+        Chamfer,
+        Ramp,
+        Remachining,
+        Oscillate,
     }
 
     public enum PocketCutTypes

@@ -1,0 +1,158 @@
+using System;
+using System.IO;
+using System.Linq;
+using Dorriria.App.Exceptions;
+using Dorriria.Curves;
+using Dorriria.Database;
+using Dorriria.Database.Types;
+using Dorriria.IO;
+using Dorriria.IO.Types;
+using Dorriria.Math;
+using Dorriria.Operations;
+using Dorriria.Operations.Types;
+using Dorriria.Support;
+using Dorriria.Tools;
+using Xunit;
+
+public class DorririaToolpathTests
+{
+    static Chain Chain(params Point3D[] corners)
+    {
+        CurveGeometry[] lines = new CurveGeometry[corners.Length - 1];
+        for (int i = 0; i < lines.Length; i++)
+        {
+            lines[i] = new LineGeometry(corners[i], corners[i + 1]);
+            Assert.True(lines[i].Commit());
+        }
+        return new Chain(lines);
+    }
+
+    [Fact]
+    public void AToolIsCommittedFoundByGetToolsAndByItsNumberAndEdited()
+    {
+        MachineDefManager.CreateMillMachineGroup();
+        int machine = GroupManager.GetActiveMachineGroup().ID;
+        Tool tool = new EndMillFlatTool(0.5, 0, 41, 41, 41, 3, 1, 1.5, "1/2 FLAT");
+        Assert.True(tool.Commit());
+
+        Tool found = Assert.Single(SearchManager.GetTools(machine), t => t.Number == 41);
+        Assert.IsType<EndMillFlatTool>(found);
+        Assert.Equal(0.5, found.Diameter);
+        Assert.Equal("1/2 FLAT", found.Name);
+        Assert.DoesNotContain(SearchManager.GetTools(ToolType.Drill), t => t.Number == 41);
+        Assert.True(SearchManager.IsAnyTools(ToolType.EndMillFlat));
+        Assert.Equal(DialogReturnType.Okay, DialogManager.EditTool(found));
+        Assert.Equal(DialogReturnType.Cancel, DialogManager.EditTool(new DrillTool()));
+    }
+
+    [Fact]
+    public void AContourWithAChainOfCommittedLinesIsCommittedFoundAndKeepsItsSubtypeRules()
+    {
+        Chain flat = Chain(new Point3D(0, 0, 0), new Point3D(2, 0, 0), new Point3D(2, 1, 0));
+        Chain ramp = Chain(new Point3D(0, 0, 0), new Point3D(2, 0, -1));
+        Assert.True(ChainManager.IsChainArray2D(new[] { flat }));
+        Assert.False(ChainManager.IsChainArray2D(new[] { flat, ramp }));
+
+        ContourOperation contour = new ContourOperation { Name = "OUTSIDE", ContourSubtype = ContourSubtypeType.Basic3D };
+        contour.SetChainArray(new[] { flat });
+        Assert.Equal(ContourSubtypeType.Basic, contour.ContourSubtype);
+        Assert.Throws<Contour3DSubtypeException>(() => contour.ContourSubtype = ContourSubtypeType.Chamfer3D);
+        contour.ContourSubtype = ContourSubtypeType.Ramp;
+        Assert.True(contour.Commit());
+
+        ContourOperation found = (ContourOperation)Assert.Single(SearchManager.GetOperations(OperationType.Contour), o => o.ID == contour.ID);
+        Assert.Equal("OUTSIDE", found.Name);
+        found.SetChainArray(null);
+        Assert.True(found.Retrieve());
+        Assert.Throws<Contour3DSubtypeException>(() => found.ContourSubtype = ContourSubtypeType.Basic3D);
+
+        found.ContourSubtype = ContourSubtypeType.Chamfer;
+        found.SetChainArray(new[] { ramp });
+        Assert.Equal(ContourSubtypeType.Basic, found.ContourSubtype);
+        Assert.Throws<Contour2DSubtypeException>(() => found.ContourSubtype = ContourSubtypeType.Oscillate);
+        Assert.True(found.Commit());
+        ContourOperation again = (ContourOperation)Assert.Single(SearchManager.GetOperations(OperationType.Contour), o => o.ID == contour.ID);
+        Assert.False(ChainManager.IsChainArray2D(again.m_Chains));
+    }
+
+    [Fact]
+    public void ADrillOperationKeepsItsPointsAndToolAndCannotUpdateFromADeletedTool()
+    {
+        Tool drill = new DrillTool(0.25, 0, 42, 42, 42, 2, 1, 1, "1/4 DRILL");
+        Assert.True(drill.Commit());
+        DrillOperation op = new DrillOperation { Tool = drill };
+        op.DrillPoints.Add(new DrillPoint(new Point3D(1, 2, 0), -0.5, 0.1));
+        op.DrillPoints.Add(new DrillPoint(new Point3D(3, 4, 0)));
+        Assert.True(op.Commit());
+
+        DrillOperation found = (DrillOperation)Assert.Single(SearchManager.GetOperations(drill));
+        Assert.Equal(42, found.Tool.Number);
+        DrillPoint first = (DrillPoint)found.DrillPoints[0];
+        Assert.Equal(2, found.DrillPoints.Count);
+        Assert.Equal(new Point3D(1, 2, 0), first.PointData);
+        Assert.Equal(-0.5, first.Depth);
+
+        Assert.True(Tool.ReadTool(drill.GetToolID()).Delete());
+        Assert.False(OperationsManager.UpdateAllOperationsFromTool(drill));
+    }
+
+    [Fact]
+    public void OperationsUpdatedFromTheirToolAndPostedWriteAnNCFileEach()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "DorririaPost" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        try
+        {
+            Tool mill = new EndMillFlatTool(0.5, 0, 44, 44, 44, 3, 1, 1.5, "POST MILL");
+            Assert.True(mill.Commit());
+            DrillOperation drill = new DrillOperation { Tool = mill };
+            drill.DrillPoints.Add(new DrillPoint(new Point3D(1.5, 2, 0), -0.25, 0.1));
+            ContourOperation contour = new ContourOperation { Tool = mill };
+            contour.SetChainArray(new[] { Chain(new Point3D(0, 0, 0), new Point3D(2.5, 0, 0)) });
+            Assert.True(drill.Commit() && contour.Commit());
+            mill.Number = 45;
+            Assert.True(mill.Commit());
+            Assert.True(OperationsManager.UpdateAllOperationsFromTool(mill));
+
+            OperationsManager.SelectOperations(new Operation[] { drill, contour });
+            Assert.Contains(SearchManager.GetOperations(true), o => o.ID == contour.ID);
+            OperationsManager.PostOperations(SearchManager.GetOperations(true), folder);
+            OperationsManager.UnSelectAllOperations();
+            Assert.False(SearchManager.IsAnyOperations(true));
+
+            Assert.Equal(2, Directory.GetFiles(folder, "*.NC").Length);
+            string drilling = File.ReadAllText(Path.Combine(folder, "OP" + drill.ID + ".NC"));
+            string contouring = File.ReadAllText(Path.Combine(folder, "OP" + contour.ID + ".NC"));
+            Assert.Contains("T45 M6\nG81 X1.5 Y2 Z-0.25\n", drilling);
+            Assert.Contains("T45 M6\nG0 X0 Y0 Z0\nG1 X2.5 Y0 Z0\n", contouring);
+
+            OperationsManager.PostName = "MILL.PST";
+            Assert.Null(OperationsManager.PostName);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void AGroupIsMadeNamedAndFoundAndAnUnknownGroupThrows()
+    {
+        Group group = GroupManager.NewGroup("FINISHING", ProductType.Mill);
+        Operation op = new PocketOperation();
+        Assert.True(op.Commit());
+        Assert.Equal(op.ID, Assert.Single(SearchManager.GetOperations(group.ID)).ID);
+        Assert.Equal(group.ID, Assert.Single(SearchManager.GetGroups("FINISHING")).ID);
+        Assert.True(SearchManager.IsAnyGroups(ProductType.Mill));
+
+        MachineDefManager.CreateLatheMachineGroup();
+        Assert.True(MachineDefManager.IsCurrentMachineGroupLathe());
+        Assert.False(MachineDefManager.IsCurrentMachineGroupMill());
+        Assert.StartsWith("Machine Group-", GroupManager.GetActiveMachineGroup().Name);
+
+        GroupManager.DeleteGroup(ref group);
+        Assert.False(SearchManager.IsAnyGroups("FINISHING"));
+        Assert.Throws<InvalidGroupIDException>(() => new Group(-5));
+        Assert.Throws<InvalidGroupIDException>(() => new Group("FINISHING"));
+    }
+}
