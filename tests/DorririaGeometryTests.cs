@@ -59,13 +59,14 @@ public class DorririaGeometryTests
     public void TheSelectionAndLevelFiltersEachNarrowASearch()
     {
         LevelsManager.SetMainLevel(30);
+        CommittedLine(30, 4, 30, 5);
         LineGeometry selected = CommittedLine(30, 0, 30, 1), blanked = CommittedLine(30, 2, 30, 3);
         LevelsManager.SetMainLevel(31);
         LineGeometry onLevel31 = CommittedLine(31, 0, 31, 1);
         SetSelectionState(selected, 1 | 4);
         SetSelectionState(blanked, 1 | 0x100);
 
-        Assert.Equal(2, SearchManager.GetGeometry(30).Length);
+        Assert.Equal(2, SearchManager.GetGeometry(30).Length); // "all" leaves out the blanked line
         Geometry found = Assert.Single(SearchManager.GetGeometry(new GeometryMask(true), new SelectionMask(true, true, false), 30));
         Assert.Equal(selected.m_ID, found.m_ID);
         found = Assert.Single(SearchManager.GetGeometry(new GeometryMask(true), new SelectionMask(true, false, true), 30));

@@ -124,13 +124,14 @@ public static unsafe partial class Module1
     /// <summary>
     /// The ID of the first entity after ID 'after' whose kind is in the kind mask, whose
     /// selection state has every bit of the selection mask, and that lies on the level (0: on
-    /// any level); 0 when there is none.
+    /// any level); 0 when there is none. A blanked entity is found only when the mask asks for
+    /// blanked ones, and then only blanked ones are: "all" means every unblanked entity.
     /// </summary>
     public static int next_ent(int after, int kinds, short sel_mask, int level)
     {
         foreach (NativeEntity ent in entities.Values)
         {
-            if (ent.id > after && (ent.type & kinds) != 0 && (ent.sel & sel_mask) == sel_mask
+            if (ent.id > after && (ent.type & kinds) != 0 && (ent.sel & (sel_mask | 0x100)) == sel_mask
                 && (level == 0 || ent.level == level))
                 return ent.id;
         }
