@@ -1,12 +1,81 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
 using Dorriria.App.Exceptions;
 using Dorriria.IO;
 using Dorriria.IO.Types;
 using Dorriria.Math;
+using Dorriria.Support;
+using Dorriria.Support.Types;
+using Dorriria.Database.Types;
+using Microsoft.Win32;
 using Xunit;
 
-public class DorririaFilesDisplayTests
+public class DorririaFilesDisplayTests : IDisposable
 {
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "dorriria-" + Guid.NewGuid().ToString("N"));
+
+    public DorririaFilesDisplayTests()
+    {
+        Directory.CreateDirectory(folder);
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void APartIsSavedOpenedMergedAndEmptied()
+    {
+        string part = Path.Combine(folder, "bracket" + FileManager.PartExtension), library = Path.Combine(folder, "holes" + CFile.library_extension);
+        Assert.Equal(".MCX-6", FileManager.PartExtension);
+        Assert.True(FileManager.New());
+        CFile.Document.Add("line 0 0 10 0");
+        Assert.True(FileManager.SaveAs(part, true));
+        Assert.Equal(0, CRepos.save_bitmap_in_file);
+        Assert.Equal(new[] { "DORRIRIA PART", "thumbnail", "line 0 0 10 0" }, File.ReadAllLines(part));
+        Assert.True(FileManager.SaveAs(library));
+        Assert.Equal(part, FileManager.CurrentFileName);
+
+        Assert.True(FileManager.New());
+        Assert.Empty(CFile.Document);
+        Assert.Equal("", FileManager.CurrentFileName);
+        Assert.True(FileManager.Open(part));
+        Assert.Equal(part, FileManager.CurrentFileName);
+        Assert.Equal("bracket", CParamRec.part_name);
+        Assert.True(FileManager.Open(false, library, true));
+        Assert.Equal(new[] { "line 0 0 10 0", "line 0 0 10 0" }, CFile.Document);
+
+        Assert.False(FileManager.New(true));
+        Assert.False(FileManager.Open(Path.Combine(folder, "missing.MCX-6")));
+        Assert.Equal(library, FileManager.CurrentFileName);
+        Assert.True(FileManager.SaveAs(part));
+        Assert.True(FileManager.Save());
+        Assert.Equal(new[] { "DORRIRIA PART", "line 0 0 10 0", "line 0 0 10 0" }, File.ReadAllLines(part));
+        Assert.True(FileManager.New(true));
+    }
+
+    [Fact]
+    public void APartIsPrintedAndTheScreenSavedAsABitmap()
+    {
+        string bitmap = Path.Combine(folder, "screen.bmp");
+        FileManager.New();
+        Assert.False(FileManager.PrintDirect());
+        Assert.True(FileManager.SaveAs(Path.Combine(folder, "plate.MCX-6")));
+        CFile.Printed.Clear();
+        Assert.True(FileManager.PrintDirect());
+        FileManager.Print();
+        Assert.Equal(new[] { FileManager.CurrentFileName, FileManager.CurrentFileName }, CFile.Printed);
+        Assert.True(FileManager.SaveToBitmap(bitmap));
+        using (Bitmap saved = new Bitmap(bitmap))
+        {
+            Assert.Equal(new Size(160, 120), saved.Size);
+        }
+        Assert.False(FileManager.SaveToBitmap(Path.Combine(folder, "no", "such", "folder.bmp"), false));
+        FileManager.New();
+    }
     [Fact]
     public void DisplayFlagsAndGradientColoursReadBackAndCommandsReachTheHost()
     {
@@ -42,5 +111,161 @@ public class DorririaFilesDisplayTests
         Assert.Equal(new Point3D(1, 2, 3), ViewManager.ConvertToViewCoordinates(world, Front));
         Assert.Equal(new Point3D(1, 2, 3), ViewManager.ConvertToWorldCoordinates(new Point3D(1, 2, 3)));
         Assert.Throws<IDNotFoundException>(() => ViewManager.ConvertToViewCoordinates(world, 999));
+    }
+
+    [Fact]
+    public void ThePromptAreaAndTheMessageLogActionLiveInTheHost()
+    {
+        PromptManager.Clear();
+        PromptManager.WriteString("depth ");
+        PromptManager.WriteInteger(70000);
+        PromptManager.WriteString(" at ");
+        PromptManager.WriteDouble(3.14159);
+        Assert.Equal("depth 4464 at 3.1416", CRepos.prompt_text);
+        PromptManager.Clear();
+        Assert.Equal("", CRepos.prompt_text);
+
+        EventManager.SetLogReportAction((MessageLogAction)2);
+        Assert.Equal((MessageLogAction)2, EventManager.GetLogReportAction());
+        EventManager.SetLogReportAction((MessageLogAction)0);
+    }
+
+    [Fact]
+    public void AnUndoTransactionStartsOnceGoesBackAndEnds()
+    {
+        Assert.True(UndoManager.StartTransaction());
+        Assert.False(UndoManager.StartTransaction());
+        UndoManager.ResetTransaction();
+        Assert.True(UndoManager.IsTransactionActive());
+        Assert.Equal(1, Module1.undo_steps_back);
+        UndoManager.CommitTransaction();
+        Assert.False(UndoManager.IsTransactionActive());
+        Assert.True(UndoManager.StartTransaction());
+        UndoManager.CancelTransaction();
+        Assert.False(UndoManager.IsTransactionActive());
+    }
+
+    [Fact]
+    public void ASpreadsheetIsWrittenSavedReopenedAndReadBack()
+    {
+        string book = Path.Combine(folder, "cuts.xlsx");
+        Assert.True(ExcelFileManager.OpenFile(book));
+        ExcelFileManager.Write("A1", 2.5);
+        ExcelFileManager.Write("B1", 42);
+        ExcelFileManager.Write("C1", "pocket");
+        ExcelFileManager.SaveFile(book);
+        ExcelFileManager.CloseFile();
+        string value = "";
+        Assert.False(ExcelFileManager.Read("A1", ref value));
+
+        Assert.True(ExcelFileManager.OpenFile(book));
+        value = new string(' ', 16);
+        Assert.True(ExcelFileManager.Read("A1", ref value));
+        Assert.Equal("2.5", value);
+        value = new string(' ', 16);
+        Assert.True(ExcelFileManager.Read("B1", ref value));
+        Assert.Equal("42", value);
+        value = "abc";
+        Assert.True(ExcelFileManager.Read("C1", ref value));
+        Assert.Equal("poc", value);
+        ExcelFileManager.CloseFile();
+    }
+
+    [Fact]
+    public void AShellCommandWritesAFile()
+    {
+        string output = Path.Combine(folder, "o.txt");
+        ExternalAppsManager.RunShellCommand("echo \"hi there\" > '" + output + "'", true);
+        Assert.Equal("hi there", File.ReadAllText(output).Trim());
+    }
+
+    [Fact]
+    public void TheRegistryAndTheConfigurationAreReached()
+    {
+        string key = RegistryManager.DorririaKey();
+        string vendorKey = key.Substring(0, key.LastIndexOf('\\'));
+        Registry.LocalMachine.DeleteSubKeyTree(vendorKey, false);
+        Assert.Equal("Dorriria not installed", RegistryManager.LastInstalledVersion());
+        try
+        {
+            using (RegistryKey vendor = Registry.LocalMachine.CreateSubKey(vendorKey))
+            {
+                vendor.SetValue("LastInstalledVersion", "X6");
+            }
+            Assert.Equal("X6", RegistryManager.LastInstalledVersion());
+        }
+        finally
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(vendorKey, false);
+        }
+
+        Assert.Equal(ProductType.ErrorType, RegistryManager.GetCurrentProduct());
+        Configuration.Recorded.Clear();
+        RegistryManager.ReloadConfigurationFile();
+        RegistryManager.ChangeConfiguration(true, (ConfigurationChangeType)3, false);
+        Assert.Equal(new[] { "reload", "change metric=1 type=3 regenerate=0" }, Configuration.Recorded);
+        RegistryVariable.Variables["post"] = "mill";
+        RegistryVariableManager.FreeVariableRegistry();
+        Assert.Empty(RegistryVariable.Variables);
+    }
+
+    /// <summary>
+    /// Shows a message box through show, and answers it as a person would: a timer on the same
+    /// thread clicks the box's button whose text is answer. Returns the box's title.
+    /// </summary>
+    private static string Answer(string answer, Action show)
+    {
+        string title = null;
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms)
+                {
+                    foreach (Control button in box.Controls)
+                    {
+                        if (button is Button && button.Text == answer)
+                        {
+                            timer.Stop();
+                            title = box.Text;
+                            ((Button)button).PerformClick();
+                            return;
+                        }
+                    }
+                }
+            };
+            timer.Start();
+            show();
+        }
+        return title;
+    }
+
+    [Fact]
+    public void MessageBoxesGiveThePersonsAnswer()
+    {
+        DialogReturnType result = DialogReturnType.Okay;
+        Assert.Equal("Keep?", Answer("No", () => result = DialogManager.YesNo("Keep the chain?", "Keep?")));
+        Assert.Equal(DialogReturnType.No, result);
+        Answer("Yes", () => result = DialogManager.YesNo("Keep the chain?", "Keep?"));
+        Assert.Equal(DialogReturnType.Yes, result);
+        Answer("Cancel", () => result = DialogManager.YesNoCancel("Save first?", "Save"));
+        Assert.Equal(DialogReturnType.Cancel, result);
+        Answer("No", () => result = DialogManager.YesNoCancel("Save first?", "Save"));
+        Assert.Equal(DialogReturnType.No, result);
+        Assert.Equal("Error: Post", Answer("OK", () => DialogManager.Error("No post", "Post")));
+        Assert.Equal("Exception: " + new IDNotFoundException().Name, Answer("OK", () => DialogManager.Exception(new IDNotFoundException())));
+        Assert.Equal("Done", Answer("OK", () => DialogManager.OK("Posted", "Done")));
+    }
+
+    [Fact]
+    public void TheHostsOwnDialogsRunAndANullToEditIsRefused()
+    {
+        Module1.DialogsRun.Clear();
+        DialogManager.RunToolManager();
+        Assert.Equal(new[] { "tool manager" }, Module1.DialogsRun);
+        Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditTool(null));
+        Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditOperation(null));
+        Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditOperationGeometry(null));
+        Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditCommonParameters(null));
     }
 }

@@ -1,5 +1,11 @@
-// Part of the Dorriria host stand-in (see Host.cs): the part file (new, open, save, print).
+// Part of the Dorriria host stand-in (see Host.cs): the part file (new, open, save, print). The
+// document is a list of text records; a part file is a plain text file of the stand-in's own
+// making: a header line, "thumbnail" when a screen image was saved with it, then the records.
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 
 public enum OSOpenPathTypes : short
 {
@@ -18,16 +24,170 @@ public enum FileSaveOptions : short
 
 public static unsafe class CFile
 {
-    public static sbyte DoFileOpen(sbyte* path, sbyte merge, sbyte asText, short pathType, short openSettings, int unused) { throw new NotImplementedException(Pending.Files); }
-    public static sbyte CFile_DoFileSave(sbyte* path, short pathType, short saveOptions) { throw new NotImplementedException(Pending.Files); }
-    public static void save_screen_as_bitmap_info() { throw new NotImplementedException(Pending.Files); }
-    public static void LaunchFilePrint() { throw new NotImplementedException(Pending.Files); }
-    public static sbyte PrintFileDirect() { throw new NotImplementedException(Pending.Files); }
+    private const string PartHeader = "DORRIRIA PART", LibraryHeader = "DORRIRIA LIBRARY", Thumbnail = "thumbnail";
+
+    /// <summary>
+    /// The extension of the host's library files, which keep parts of a document for reuse.
+    /// </summary>
+    public const string library_extension = ".LIB-6";
+
+    /// <summary>
+    /// The current document's records, in order.
+    /// </summary>
+    public static readonly List<string> Document = new List<string>();
+
+    /// <summary>
+    /// The current document's file, "" for a new document.
+    /// </summary>
+    public static string current_file_name = "";
+
+    /// <summary>
+    /// Whether a screen image was captured for the next save.
+    /// </summary>
+    public static bool screen_captured;
+
+    /// <summary>
+    /// The files that were printed, in order.
+    /// </summary>
+    public static readonly List<string> Printed = new List<string>();
+
+    /// <summary>
+    /// Empties the document, unless it holds unsaved changes (the host would ask to save them first).
+    /// </summary>
+    public static sbyte DoFileNew(sbyte openFirstTab)
+    {
+        if (CRepos.db_changed) return 0;
+        Document.Clear();
+        return 1;
+    }
+
+    /// <summary>
+    /// Reads a file of the host's making (or any text file, one record a line, when asText is
+    /// set) into the document, or after it when merging. Fails on a missing or foreign file, and
+    /// when opening would drop unsaved changes.
+    /// </summary>
+    public static sbyte DoFileOpen(sbyte* path, sbyte merge, sbyte asText, short pathType, short openSettings, int unused)
+    {
+        string file = new string(path);
+        if (!File.Exists(file) || (merge == 0 && CRepos.db_changed)) return 0;
+        List<string> records = new List<string>(File.ReadAllLines(file));
+        if (asText == 0)
+        {
+            if (records.Count == 0 || (records[0] != PartHeader && records[0] != LibraryHeader)) return 0;
+            records.RemoveAt(0);
+            records.Remove(Thumbnail);
+        }
+        if (merge == 0) Document.Clear();
+        Document.AddRange(records);
+        CRepos.db_changed = merge != 0;
+        return 1;
+    }
+
+    /// <summary>
+    /// Saves the document as the part file at path, which becomes the current file.
+    /// </summary>
+    public static sbyte CFile_DoFileSave(sbyte* path, short pathType, short saveOptions)
+    {
+        string file = new string(path);
+        if (!Write(file, PartHeader, CRepos.save_bitmap_in_file != 0 && screen_captured)) return 0;
+        current_file_name = file;
+        CRepos.db_changed = false;
+        return 1;
+    }
+
+    /// <summary>
+    /// Saves the document as a library file; the current file stays as it is.
+    /// </summary>
+    public static sbyte DoLibrarySave(sbyte* path, sbyte thumbnail)
+    {
+        return (sbyte)(Write(new string(path), LibraryHeader, thumbnail != 0) ? 1 : 0);
+    }
+
+    private static bool Write(string file, string header, bool thumbnail)
+    {
+        List<string> lines = new List<string> { header };
+        if (thumbnail) lines.Add(Thumbnail);
+        lines.AddRange(Document);
+        try
+        {
+            File.WriteAllLines(file, lines);
+        }
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException)
+        {
+            return false;
+        }
+        screen_captured = false;
+        return true;
+    }
+
+    public static sbyte is_library_file(sbyte* path)
+    {
+        return (sbyte)(string.Equals(Path.GetExtension(new string(path)), library_extension, StringComparison.OrdinalIgnoreCase) ? 1 : 0);
+    }
+
+    /// <summary>
+    /// Captures the screen for the next save; the stand-in's screen is blank.
+    /// </summary>
+    public static void save_screen_as_bitmap_info()
+    {
+        screen_captured = true;
+    }
+
+    /// <summary>
+    /// Writes the graphics window (or its thumbnail) to a bitmap file: the stand-in has no
+    /// graphics, so the picture is blank, in the background colour.
+    /// </summary>
+    public static sbyte save_screen_to_bitmap_file(sbyte* path, sbyte thumbnail)
+    {
+        try
+        {
+            using (Bitmap bitmap = thumbnail != 0 ? new Bitmap(160, 120) : new Bitmap(800, 600))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                graphics.Clear(Color.FromArgb(255, Color.FromArgb(CRepos.background_color)));
+                bitmap.Save(new string(path), ImageFormat.Bmp);
+            }
+            return 1;
+        }
+        catch (Exception)
+        {
+            // GDI+ reports a path it cannot write as a plain Exception under Mono.
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// The host's print dialog: when a person accepts it (Module1.dialog_answer), the current
+    /// file is printed.
+    /// </summary>
+    public static void LaunchFilePrint()
+    {
+        Module1.DialogsRun.Add("print");
+        if (Module1.dialog_answer > 0) PrintFileDirect();
+    }
+
+    /// <summary>
+    /// Prints the current file with the settings saved in it; a new document, never saved, has none.
+    /// </summary>
+    public static sbyte PrintFileDirect()
+    {
+        if (current_file_name.Length == 0) return 0;
+        Printed.Add(current_file_name);
+        return 1;
+    }
 }
 
 public static class CParamRec
 {
-    public static void UpdateCurrentPartName() { throw new NotImplementedException(Pending.Files); }
+    /// <summary>
+    /// The part's name: the current file's name without its folder and extension.
+    /// </summary>
+    public static string part_name = "";
+
+    public static void UpdateCurrentPartName()
+    {
+        part_name = Path.GetFileNameWithoutExtension(CFile.current_file_name);
+    }
 }
 
 public static partial class CRepos
@@ -42,6 +202,21 @@ public static partial class CRepos
     /// </summary>
     public static byte tp_rapid_color;
 
-    public static void set_db_unchanged() { throw new NotImplementedException(Pending.Files); }
-    public static short get_user_type() { throw new NotImplementedException(Pending.Files); }
+    /// <summary>
+    /// Whether the document holds changes that are not saved.
+    /// </summary>
+    public static bool db_changed;
+
+    public static void set_db_unchanged()
+    {
+        db_changed = false;
+    }
+
+    /// <summary>
+    /// The user's licence type: none of the special ones (0).
+    /// </summary>
+    public static short get_user_type()
+    {
+        return 0;
+    }
 }

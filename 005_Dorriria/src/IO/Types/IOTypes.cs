@@ -30,5 +30,11 @@ namespace Dorriria.IO.Types
     /// </summary>
     public enum GraphicsViewType : short
     {
+        Top = 1,
+        Front,
+        Side,
+        Bottom,
+        Back,
+        Isometric,
     }
 }
