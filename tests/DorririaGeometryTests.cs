@@ -7,6 +7,7 @@ using Dorriria.IO;
 using Dorriria.Math;
 using Dorriria.Solids;
 using Dorriria.Support;
+using Dorriria.Surfaces;
 using Xunit;
 
 #pragma warning disable 618 // the obsolete level calls are part of the API under test
@@ -155,6 +156,33 @@ public class DorririaGeometryTests
         arc.e1.x = x1; arc.e1.y = y1; arc.e2.x = x2; arc.e2.y = y2;
         arc.c.x = 40; arc.c.y = 40;
         Assert.NotEqual(0, Module1.store_ent(&arc));
+    }
+
+    [Fact]
+    public unsafe void ASurfaceOfThePartIsFoundEditedAndReadBack()
+    {
+        LevelsManager.SetMainLevel(50);
+        LineGeometry axis = CommittedLine(50, 0, 50, 1);
+        // A surface of revolution that the host's part holds, about that line.
+        NativeEntity record = new NativeEntity { type = 0x100, subtype = 5 };
+        record.srf.flags = 1;
+        record.srf.value2 = 90;
+        record.srf.curve1 = axis.m_ID;
+        Assert.NotEqual(0, Module1.store_ent(&record));
+
+        RevolvedSurface surface = Assert.IsType<RevolvedSurface>(Assert.Single(SearchManager.GetSurfaceGeometry(50)));
+        Assert.True(surface.IsUClosed);
+        Assert.Equal(90, surface.EndAngle);
+        Assert.Equal(new Point3D(50, 1, 0), ((LineGeometry)surface.RevolutionAxisLine).EndPoint2);
+        Assert.Null(surface.BaseCurve);
+
+        surface.EndAngle = 180;
+        surface.IsVClosed = true;
+        Assert.True(surface.Commit());
+        RevolvedSurface again = (RevolvedSurface)Assert.Single(SearchManager.GetSurfaceGeometry(50));
+        Assert.Equal(180, again.EndAngle);
+        Assert.True(again.IsUClosed && again.IsVClosed);
+        Assert.Equal(axis.m_ID, again.RevolutionAxisLine.m_ID);
     }
 
     [Fact]

@@ -58,6 +58,53 @@ public struct NativeEntity
     /// An arc's centre (the arc runs counter-clockwise in its view from e1 to e2).
     /// </summary>
     public p_3d c;
+
+    /// <summary>
+    /// A surface's data.
+    /// </summary>
+    public srf_data srf;
+}
+
+/// <summary>
+/// The data of a surface record, as the library's SurfaceGeometry and its surfaces hold it.
+/// </summary>
+public struct srf_data
+{
+    public byte density, shaded;
+
+    /// <summary>
+    /// 1 closed in U, 2 closed in V, 4 normal reversed, 8 moving along V, 0x10 low to high in U,
+    /// 0x20 low to high in V, 0x40 ready (trimmed), 0x80 bad, 0x100 bad low U, 0x200 bad high U,
+    /// 0x400 bad low V, 0x800 bad high V.
+    /// </summary>
+    public int flags;
+
+    public double min_u, max_u, min_v, max_v, min_x, max_x, min_y, max_y, min_z, max_z;
+    public double radius, max_curv_u, max_curv_v, max_curv_high, max_curv_low;
+    public short check_info;
+    public p_3d center;
+
+    /// <summary>
+    /// Draft: the cylinder line; revolved: the axis vector; offset: the normal direction.
+    /// </summary>
+    public p_3d dir;
+
+    /// <summary>
+    /// Revolved: the axis origin.
+    /// </summary>
+    public p_3d origin;
+
+    /// <summary>
+    /// Draft: the line angle times its sine; revolved: the start and end angles; offset: the distance.
+    /// </summary>
+    public double value1, value2;
+
+    /// <summary>
+    /// The IDs of the entities the surface is built on (0: none). Draft: the generating curve;
+    /// revolved: the axis line and the base curve; offset: the base surface; fillet: the centre
+    /// curve and the two tangency curves.
+    /// </summary>
+    public int curve1, curve2, curve3;
 }
 
 public static unsafe partial class Module1

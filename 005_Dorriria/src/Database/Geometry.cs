@@ -1,5 +1,8 @@
-using Dorriria.Math;
+using Dorriria.Curves;
 using Dorriria.Database.Types;
+using Dorriria.Math;
+using Dorriria.Solids;
+using Dorriria.Surfaces;
 
 namespace Dorriria.Database
 {
@@ -69,7 +72,8 @@ namespace Dorriria.Database
             {
                 m_ViewID = Ent.view;
                 CurveGeometry Curve = this as CurveGeometry;
-                Dorriria.Curves.LineGeometry Line = this as Dorriria.Curves.LineGeometry;
+                LineGeometry Line = this as LineGeometry;
+                SurfaceGeometry Surface = this as SurfaceGeometry;
                 if (Line != null)
                     Line.Data = new Line3D(ToPoint(Ent.e1), ToPoint(Ent.e2));
                 else if (Curve != null)
@@ -77,6 +81,8 @@ namespace Dorriria.Database
                     Curve.EndPoint1 = ToPoint(Ent.e1);
                     Curve.EndPoint2 = ToPoint(Ent.e2);
                 }
+                else if (Surface != null)
+                    Surface.ReadRecord(&Ent.srf);
             }
             return m_Valid;
         }
@@ -96,11 +102,14 @@ namespace Dorriria.Database
             Ent->id = m_Valid ? m_ID : 0;
             Ent->type = Kind();
             CurveGeometry Curve = this as CurveGeometry;
+            SurfaceGeometry Surface = this as SurfaceGeometry;
             if (Curve != null)
             {
                 Ent->e1 = ToNative(Curve.EndPoint1);
                 Ent->e2 = ToNative(Curve.EndPoint2);
             }
+            else if (Surface != null)
+                Surface.WriteRecord(&Ent->srf);
             int ID = Module1.store_ent(Ent);
             if (ID == 0)
                 return false;
@@ -132,21 +141,69 @@ namespace Dorriria.Database
         /// </summary>
         private int Kind()
         {
-            if (this is Dorriria.Curves.LineGeometry) return 0x0002;
-            if (this is Dorriria.Curves.ArcGeometry) return 0x0004;
-            if (this is Dorriria.Curves.PSplineCurve) return 0x0008;
-            if (this is Dorriria.Curves.NURBSCurve) return 0x0080;
+            if (this is LineGeometry) return 0x0002;
+            if (this is ArcGeometry) return 0x0004;
+            if (this is PSplineCurve) return 0x0008;
+            if (this is NURBSCurve) return 0x0080;
             if (this is SurfaceGeometry) return 0x0100;
             if (this is SolidGeometry) return 0x10000;
             return 0;
         }
 
-        private static Point3D ToPoint(p_3d Point)
+        /// <summary>
+        /// The part's entity with that ID as an object of its class; null when the part holds
+        /// none, or for a point, which has no class.
+        /// </summary>
+        internal static unsafe Geometry Load(int ID)
+        {
+            NativeEntity Ent;
+            if (ID <= 0 || Module1.get_ent(ID, &Ent) == 0)
+                return null;
+            switch (Ent.type)
+            {
+                case 0x0002: return new LineGeometry(ID);
+                case 0x0004: return new ArcGeometry(ID);
+                case 0x0008: return new PSplineCurve(ID);
+                case 0x0080: return new NURBSCurve(ID);
+                case 0x10000:
+                    switch (Ent.subtype)
+                    {
+                        case 1: return new BlockSolid(ID);
+                        case 2: return new TorusSolid(ID);
+                        case 3: return new ConeSolid(ID);
+                        case 4: return new CylinderSolid(ID);
+                        default: return new SphereSolid(ID);
+                    }
+                case 0x0100:
+                    switch (Ent.subtype)
+                    {
+                        case 1: return new NURBSSurface(ID);
+                        case 2: return new LoftedSurface(ID);
+                        case 3: return new PiecewisePolynomialSurface(ID);
+                        case 4: return new DraftSurface(ID);
+                        case 5: return new RevolvedSurface(ID);
+                        case 6: return new OffsetSurface(ID);
+                        case 7: return new FilletSurface(ID);
+                        default: return new TrimmedSurface(ID);
+                    }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The ID of an entity that a surface refers to, 0 for none.
+        /// </summary>
+        internal static int IDOf(Geometry Entity)
+        {
+            return Entity == null ? 0 : Entity.m_ID;
+        }
+
+        internal static Point3D ToPoint(p_3d Point)
         {
             return new Point3D(Point.x, Point.y, Point.z);
         }
 
-        private static p_3d ToNative(Point3D Point)
+        internal static p_3d ToNative(Point3D Point)
         {
             p_3d Native;
             Native.x = Point.x;

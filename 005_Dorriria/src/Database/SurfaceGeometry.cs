@@ -183,6 +183,62 @@ namespace Dorriria.Database
       {
       }
 
+      /// <summary>
+      /// Fills the surface's fields from its record.
+      /// </summary>
+      internal unsafe virtual void ReadRecord(srf_data* Srf)
+      {
+         SurfaceDensity = Srf->density;
+         SurfaceShaded = Srf->shaded;
+         IsUClosed = (Srf->flags & 0x001) != 0;
+         IsVClosed = (Srf->flags & 0x002) != 0;
+         IsNormalReversed = (Srf->flags & 0x004) != 0;
+         IsMovingAlongV = (Srf->flags & 0x008) != 0;
+         IsMovingLowToHighInU = (Srf->flags & 0x010) != 0;
+         IsMovingLowToHighInV = (Srf->flags & 0x020) != 0;
+         IsReady = (Srf->flags & 0x040) != 0;
+         IsBad = (Srf->flags & 0x080) != 0;
+         IsBadLowU = (Srf->flags & 0x100) != 0;
+         IsBadHighU = (Srf->flags & 0x200) != 0;
+         IsBadLowV = (Srf->flags & 0x400) != 0;
+         IsBadHighV = (Srf->flags & 0x800) != 0;
+         MinU = Srf->min_u; MaxU = Srf->max_u; MinV = Srf->min_v; MaxV = Srf->max_v;
+         MinX = Srf->min_x; MaxX = Srf->max_x; MinY = Srf->min_y; MaxY = Srf->max_y; MinZ = Srf->min_z; MaxZ = Srf->max_z;
+         Radius = Srf->radius;
+         MaxCurvatureU = Srf->max_curv_u;
+         MaxCurvatureV = Srf->max_curv_v;
+         MaxCurvatureHigh = Srf->max_curv_high;
+         MaxCurvatureLow = Srf->max_curv_low;
+         CheckSurfaceInfo = Srf->check_info;
+         Center = ToPoint(Srf->center);
+      }
+
+      /// <summary>
+      /// Writes the surface's fields into its record.
+      /// </summary>
+      internal unsafe virtual void WriteRecord(srf_data* Srf)
+      {
+         bool[] Flags = { IsUClosed, IsVClosed, IsNormalReversed, IsMovingAlongV, IsMovingLowToHighInU, IsMovingLowToHighInV,
+            IsReady, IsBad, IsBadLowU, IsBadHighU, IsBadLowV, IsBadHighV };
+         Srf->flags = 0;
+         for (int Bit = 0; Bit < Flags.Length; Bit++)
+         {
+            if (Flags[Bit])
+               Srf->flags |= 1 << Bit;
+         }
+         Srf->density = SurfaceDensity;
+         Srf->shaded = SurfaceShaded;
+         Srf->min_u = MinU; Srf->max_u = MaxU; Srf->min_v = MinV; Srf->max_v = MaxV;
+         Srf->min_x = MinX; Srf->max_x = MaxX; Srf->min_y = MinY; Srf->max_y = MaxY; Srf->min_z = MinZ; Srf->max_z = MaxZ;
+         Srf->radius = Radius;
+         Srf->max_curv_u = MaxCurvatureU;
+         Srf->max_curv_v = MaxCurvatureV;
+         Srf->max_curv_high = MaxCurvatureHigh;
+         Srf->max_curv_low = MaxCurvatureLow;
+         Srf->check_info = CheckSurfaceInfo;
+         Srf->center = ToNative(Center);
+      }
+
    }
 
    #endregion

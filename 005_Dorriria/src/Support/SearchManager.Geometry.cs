@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Dorriria.Curves;
 using Dorriria.Database;
 using Dorriria.Database.Types;
 using Dorriria.IO;
-using Dorriria.Solids;
-using Dorriria.Surfaces;
 
 namespace Dorriria.Support
 {
@@ -81,57 +78,16 @@ namespace Dorriria.Support
         /// <summary>
         /// Every matching entity, each loaded by its ID as an object of its class.
         /// </summary>
-        private static unsafe List<Geometry> Search(int Kinds, SelectionMask SelectionTypes, int Level)
+        private static List<Geometry> Search(int Kinds, SelectionMask SelectionTypes, int Level)
         {
             List<Geometry> Found = new List<Geometry>();
-            NativeEntity Ent;
             for (int ID = NextMatch(0, Kinds, SelectionTypes, Level); ID != 0; ID = NextMatch(ID, Kinds, SelectionTypes, Level))
             {
-                Module1.get_ent(ID, &Ent);
-                Geometry Loaded = Load(ID, Ent.type, Ent.subtype);
+                Geometry Loaded = Geometry.Load(ID);
                 if (Loaded != null)
                     Found.Add(Loaded);
             }
             return Found;
-        }
-
-        /// <summary>
-        /// The entity of that ID, kind and subtype (see NativeEntity), loaded as an object of its class;
-        /// null for points, which have no class.
-        /// </summary>
-        private static Geometry Load(int ID, int Kind, int Subtype)
-        {
-            switch (Kind)
-            {
-                case 0x0002: return new LineGeometry(ID);
-                case 0x0004: return new ArcGeometry(ID);
-                case 0x0008: return new PSplineCurve(ID);
-                case 0x0080: return new NURBSCurve(ID);
-            }
-            if (Kind == SolidKinds)
-            {
-                switch (Subtype)
-                {
-                    case 1: return new BlockSolid(ID);
-                    case 2: return new TorusSolid(ID);
-                    case 3: return new ConeSolid(ID);
-                    case 4: return new CylinderSolid(ID);
-                    default: return new SphereSolid(ID);
-                }
-            }
-            if (Kind != SurfaceKinds)
-                return null;
-            switch (Subtype)
-            {
-                case 1: return new NURBSSurface(ID);
-                case 2: return new LoftedSurface(ID);
-                case 3: return new PiecewisePolynomialSurface(ID);
-                case 4: return new DraftSurface(ID);
-                case 5: return new RevolvedSurface(ID);
-                case 6: return new OffsetSurface(ID);
-                case 7: return new FilletSurface(ID);
-                default: return new TrimmedSurface(ID);
-            }
         }
     }
 }

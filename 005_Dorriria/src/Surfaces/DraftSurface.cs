@@ -29,6 +29,22 @@ namespace Dorriria.Surfaces
 
     #endregion
 
+    internal unsafe override void ReadRecord(srf_data* Srf)
+    {
+      base.ReadRecord(Srf);
+      CylinderLine = ToPoint(Srf->dir);
+      LineAngleTimesSin = Srf->value1;
+      GeneratingCurve = Load(Srf->curve1);
+    }
+
+    internal unsafe override void WriteRecord(srf_data* Srf)
+    {
+      base.WriteRecord(Srf);
+      Srf->dir = ToNative(CylinderLine);
+      Srf->value1 = LineAngleTimesSin;
+      Srf->curve1 = IDOf(GeneratingCurve);
+    }
+
   } // End of DraftSurface Class
 
   #endregion

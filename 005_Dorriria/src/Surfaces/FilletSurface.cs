@@ -28,6 +28,22 @@ namespace Dorriria.Surfaces
 
     #endregion
 
+    internal unsafe override void ReadRecord(srf_data* Srf)
+    {
+      base.ReadRecord(Srf);
+      CenterCurve = Load(Srf->curve1);
+      TangencyCurve1 = Load(Srf->curve2);
+      TangencyCurve2 = Load(Srf->curve3);
+    }
+
+    internal unsafe override void WriteRecord(srf_data* Srf)
+    {
+      base.WriteRecord(Srf);
+      Srf->curve1 = IDOf(CenterCurve);
+      Srf->curve2 = IDOf(TangencyCurve1);
+      Srf->curve3 = IDOf(TangencyCurve2);
+    }
+
   } // End of FilletSurface Class
 
   #endregion

@@ -28,6 +28,22 @@ namespace Dorriria.Surfaces
 
     #endregion
 
+    internal unsafe override void ReadRecord(srf_data* Srf)
+    {
+      base.ReadRecord(Srf);
+      NormalDirection = ToPoint(Srf->dir);
+      DistanceOffset = Srf->value1;
+      BaseSurface = Load(Srf->curve1);
+    }
+
+    internal unsafe override void WriteRecord(srf_data* Srf)
+    {
+      base.WriteRecord(Srf);
+      Srf->dir = ToNative(NormalDirection);
+      Srf->value1 = DistanceOffset;
+      Srf->curve1 = IDOf(BaseSurface);
+    }
+
   } // End of OffsetSurface Class
 
   #endregion

@@ -32,6 +32,28 @@ namespace Dorriria.Surfaces
 
     #endregion
 
+    internal unsafe override void ReadRecord(srf_data* Srf)
+    {
+      base.ReadRecord(Srf);
+      AxisVector = ToPoint(Srf->dir);
+      AxisOrigin = ToPoint(Srf->origin);
+      StartAngle = Srf->value1;
+      EndAngle = Srf->value2;
+      RevolutionAxisLine = Load(Srf->curve1);
+      BaseCurve = Load(Srf->curve2);
+    }
+
+    internal unsafe override void WriteRecord(srf_data* Srf)
+    {
+      base.WriteRecord(Srf);
+      Srf->dir = ToNative(AxisVector);
+      Srf->origin = ToNative(AxisOrigin);
+      Srf->value1 = StartAngle;
+      Srf->value2 = EndAngle;
+      Srf->curve1 = IDOf(RevolutionAxisLine);
+      Srf->curve2 = IDOf(BaseCurve);
+    }
+
   } // End of RevolvedSurface Class
 
   #endregion
