@@ -6,6 +6,8 @@ using Dorriria.App.Exceptions;
 using Dorriria.IO;
 using Dorriria.IO.Types;
 using Dorriria.Math;
+using Dorriria.Database;
+using Dorriria.Operations;
 using Dorriria.Support;
 using Dorriria.Support.Types;
 using Dorriria.Database.Types;
@@ -104,13 +106,24 @@ public class DorririaFilesDisplayTests : IDisposable
     [Fact]
     public void AViewConversionGoesThereAndBack()
     {
-        const short Front = 2;
         Assert.False(ViewManager.IsConstructionView3D());
-        Point3D world = ViewManager.ConvertToWorldCoordinates(new Point3D(1, 2, 3), Front);
-        Assert.Equal(new Point3D(1, -3, 2), world);
-        Assert.Equal(new Point3D(1, 2, 3), ViewManager.ConvertToViewCoordinates(world, Front));
-        Assert.Equal(new Point3D(1, 2, 3), ViewManager.ConvertToWorldCoordinates(new Point3D(1, 2, 3)));
-        Assert.Throws<IDNotFoundException>(() => ViewManager.ConvertToViewCoordinates(world, 999));
+        Assert.Equal((short)GraphicsViewType.Top, ViewManager.GraphicsView.ViewNumber);
+        ViewManager.CPlane = SearchManager.GetSystemView(GraphicsViewType.Front);
+        try
+        {
+            Assert.True(ViewManager.IsConstructionView3D());
+            Assert.Equal((short)GraphicsViewType.Front, ViewManager.CPlane.ViewNumber);
+            Point3D world = ViewManager.ConvertToWorldCoordinates(new Point3D(1, 2, 3));
+            Assert.Equal(new Point3D(1, -3, 2), world);
+            Assert.Equal(new Point3D(1, 2, 3), ViewManager.ConvertToViewCoordinates(world));
+            Point3D iso = ViewManager.ConvertToViewCoordinates(world, (short)GraphicsViewType.Isometric);
+            Assert.Equal(world, ViewManager.ConvertToWorldCoordinates(iso, (short)GraphicsViewType.Isometric));
+        }
+        finally
+        {
+            ViewManager.CPlane = SearchManager.GetSystemView(GraphicsViewType.Top);
+        }
+        Assert.Throws<IDNotFoundException>(() => ViewManager.ConvertToViewCoordinates(new Point3D(), 999));
     }
 
     [Fact]
@@ -267,5 +280,23 @@ public class DorririaFilesDisplayTests : IDisposable
         Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditOperation(null));
         Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditOperationGeometry(null));
         Assert.Throws<NullParameterEditingDialogException>(() => DialogManager.EditCommonParameters(null));
+
+        MachineDefManager.CreateMillMachineGroup();
+        Operation pocket = new PocketOperation(), contour = new ContourOperation();
+        Assert.True(pocket.Commit() && contour.Commit());
+        OperationsManager.SelectOperations(new[] { contour });
+        Assert.Equal(DialogReturnType.Okay, DialogManager.EditCommonParameters(new[] { pocket }));
+        Assert.Equal(pocket.ID, Assert.Single(SearchManager.GetOperations(true)).ID);
+        Module1.dialog_answer = 0;
+        try
+        {
+            Assert.Equal(DialogReturnType.Cancel, DialogManager.EditCommonParameters(new[] { pocket }));
+        }
+        finally
+        {
+            Module1.dialog_answer = 1;
+            OperationsManager.UnSelectAllOperations();
+        }
+        Assert.Equal(new[] { "tool manager", "common parameters", "common parameters" }, Module1.DialogsRun);
     }
 }
