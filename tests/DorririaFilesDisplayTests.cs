@@ -224,15 +224,23 @@ public class DorririaFilesDisplayTests : IDisposable
 
     /// <summary>
     /// Shows a message box through show, and answers it as a person would: a timer on the same
-    /// thread clicks the box's button whose text is answer. Returns the box's title.
+    /// thread clicks the box's button whose text is answer. Returns the box's title, or null when
+    /// no such button showed within ten seconds (the box is then closed).
     /// </summary>
     private static string Answer(string answer, Action show)
     {
         string title = null;
+        int ticks = 0;
         using (Timer timer = new Timer { Interval = 100 })
         {
             timer.Tick += (sender, e) =>
             {
+                if (++ticks == 100 && Application.OpenForms.Count > 0)
+                {
+                    timer.Stop();
+                    Application.OpenForms[Application.OpenForms.Count - 1].Close();
+                    return;
+                }
                 foreach (Form box in Application.OpenForms)
                 {
                     foreach (Control button in box.Controls)
