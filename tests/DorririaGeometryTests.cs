@@ -72,6 +72,10 @@ public class DorririaGeometryTests
         Assert.Equal(selected.m_ID, found.m_ID);
         found = Assert.Single(SearchManager.GetGeometry(new GeometryMask(true), new SelectionMask(true, false, true), 30));
         Assert.Equal(blanked.m_ID, found.m_ID);
+        LevelsManager.SetLevelVisible(30, false);
+        Assert.Empty(SearchManager.GetGeometry(30)); // nor lines on a hidden level
+        Assert.Single(SearchManager.GetGeometry(new GeometryMask(true), new SelectionMask(false, true, false), 30));
+        LevelsManager.SetLevelVisible(30, true);
 
         // Level -1, as the overloads without a level pass it, is the main level.
         found = Assert.Single(SearchManager.GetGeometry());

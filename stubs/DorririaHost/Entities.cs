@@ -172,14 +172,15 @@ public static unsafe partial class Module1
     /// The ID of the first entity after ID 'after' whose kind is in the kind mask, whose
     /// selection state has every bit of the selection mask, and that lies on the level (0: on
     /// any level); 0 when there is none. A blanked entity is found only when the mask asks for
-    /// blanked ones, and then only blanked ones are: "all" means every unblanked entity.
+    /// blanked ones, and then only blanked ones are; "all" (1) means every unblanked entity on a
+    /// visible level.
     /// </summary>
     public static int next_ent(int after, int kinds, short sel_mask, int level)
     {
         foreach (NativeEntity ent in entities.Values)
         {
             if (ent.id > after && (ent.type & kinds) != 0 && (ent.sel & (sel_mask | 0x100)) == sel_mask
-                && (level == 0 || ent.level == level))
+                && (level == 0 || ent.level == level) && ((sel_mask & 1) == 0 || is_level_visible(ent.level) != 0))
                 return ent.id;
         }
         return 0;
