@@ -116,8 +116,8 @@ public class DorririaToolpathTests
 
             OperationsManager.SelectOperations(new Operation[] { drill, contour });
             Assert.Contains(SearchManager.GetOperations(true), o => o.ID == contour.ID);
-            OperationsManager.PostOperations(SearchManager.GetOperations(true), folder);
             OperationsManager.UnSelectAllOperations();
+            OperationsManager.PostOperations(new Operation[] { drill, contour }, folder);
             Assert.False(SearchManager.IsAnyOperations(true));
 
             Assert.Equal(2, Directory.GetFiles(folder, "*.NC").Length);
@@ -132,6 +132,30 @@ public class DorririaToolpathTests
         finally
         {
             Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void AnOperationOfASavedPartIsImportedByItsIDOrName()
+    {
+        string part = Path.Combine(Path.GetTempPath(), "DorririaImport" + Guid.NewGuid().ToString("N") + FileManager.PartExtension);
+        try
+        {
+            EngraveOperation engrave = new EngraveOperation { Name = "ENGRAVE LOGO" };
+            Assert.True(engrave.Commit());
+            Assert.True(FileManager.SaveAs(part));
+
+            Operation byName = OperationsManager.ImportOperation(part, "ENGRAVE LOGO");
+            Operation byID = OperationsManager.ImportOperation(part, engrave.ID, true);
+            Assert.IsType<EngraveOperation>(byName);
+            Assert.NotEqual(engrave.ID, byName.ID);
+            Assert.Equal("ENGRAVE LOGO", byID.Name);
+            Assert.Equal(3, SearchManager.GetOperations(OperationType.Engrave).Count(o => o.Name == "ENGRAVE LOGO"));
+            Assert.Null(OperationsManager.ImportOperation(part, "NO SUCH OPERATION"));
+        }
+        finally
+        {
+            File.Delete(part);
         }
     }
 

@@ -4,6 +4,7 @@
 // each operation's data as NC text.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -41,6 +42,7 @@ public unsafe struct operation
     public int tool_slot;
     public int tool_number;
     public double tool_diameter;
+    public short view;
     public sbyte selected;
     public fixed sbyte name[80];
 }
@@ -141,7 +143,8 @@ public static unsafe partial class NativeMethods
     // --- operations, their drive chains and drill points ---
 
     /// <summary>
-    /// Writes an operation; op_idn 0 adds it to the active group. Returns its ID, 0 on failure.
+    /// Writes an operation, and its record in the document; op_idn 0 adds it to the active group
+    /// in the tool view (unless it has a view). Returns its ID, 0 on failure.
     /// </summary>
     public static int OMwriteOperation(operation* op)
     {
@@ -149,11 +152,46 @@ public static unsafe partial class NativeMethods
         {
             op->op_idn = NextKey(ops);
             op->group_num = Module1.activeGroup;
+            if (op->view == 0)
+                op->view = *Module1.__imp_tool_view_n;
         }
         else if (!ops.ContainsKey(op->op_idn))
             return 0;
         ops[op->op_idn] = *op;
+        string key = "operation " + op->op_idn + " ";
+        string record = key + Invariant($"{op->opcode} {op->view} {op->tool_number} {op->tool_diameter} {new string(op->name)}");
+        int at = CFile.Document.FindIndex(r => r.StartsWith(key));
+        if (at < 0)
+            CFile.Document.Add(record);
+        else
+            CFile.Document[at] = record;
         return op->op_idn;
+    }
+
+    /// <summary>
+    /// Adds to the part a copy of the operation that a part file's record holds, found by its ID,
+    /// or by its name when one is given; it takes the current tool view when asked, else the view
+    /// it was saved in. Returns the copy's ID, 0 when the file or the operation is not there.
+    /// </summary>
+    public static int OMimportOperation(sbyte* path, int id, sbyte* name, sbyte currentView)
+    {
+        string file = new string(path);
+        if (!File.Exists(file))
+            return 0;
+        foreach (string record in File.ReadLines(file))
+        {
+            string[] field = record.Split(new[] { ' ' }, 7);
+            if (field.Length < 7 || field[0] != "operation" || (name == null ? field[1] != id.ToString() : field[6] != new string(name)))
+                continue;
+            operation op = new operation();
+            op.opcode = int.Parse(field[2]);
+            op.view = currentView != 0 ? *Module1.__imp_tool_view_n : short.Parse(field[3]);
+            op.tool_number = int.Parse(field[4]);
+            op.tool_diameter = double.Parse(field[5], CultureInfo.InvariantCulture);
+            Module1.CopyText(field[6], op.name);
+            return OMwriteOperation(&op);
+        }
+        return 0;
     }
 
     public static sbyte OMreadOperation(int id, operation* op)
@@ -456,7 +494,7 @@ public static unsafe partial class Module1
         Marshal.FreeHGlobal((IntPtr)node);
     }
 
-    static void CopyText(string text, sbyte* buffer)
+    internal static void CopyText(string text, sbyte* buffer)
     {
         byte[] bytes = Encoding.Default.GetBytes(text);
         int n = System.Math.Min(bytes.Length, 79);

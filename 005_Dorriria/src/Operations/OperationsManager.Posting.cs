@@ -7,9 +7,29 @@ namespace Dorriria.Operations
     // Importing, selecting and posting operations.
     public sealed partial class OperationsManager
     {
-        public static Operation ImportOperation(string FilePath, int OperationID, bool SetOpViewsToCurrentSystemViews, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
+        public static Operation ImportOperation(string FilePath, int OperationID, bool SetOpViewsToCurrentSystemViews, bool Unused)
+        {
+            return Import(FilePath, OperationID, null, SetOpViewsToCurrentSystemViews);
+        }
 
-        public static Operation ImportOperation(string FilePath, string OperationName, bool SetOpViewsToCurrentSystemViews, bool Unused) { throw new System.NotImplementedException(Pending.Toolpaths); }
+        public static Operation ImportOperation(string FilePath, string OperationName, bool SetOpViewsToCurrentSystemViews, bool Unused)
+        {
+            return Import(FilePath, 0, OperationName, SetOpViewsToCurrentSystemViews);
+        }
+
+        /// <summary>
+        /// Adds a copy of the operation that the part file holds (by its ID, or by its name when
+        /// one is given) to the part; null when none was imported.
+        /// </summary>
+        private static unsafe Operation Import(string FilePath, int OperationID, string OperationName, bool SetOpViewsToCurrentSystemViews)
+        {
+            sbyte* Path = ConversionUtil.ToChar(FilePath);
+            sbyte* Name = ConversionUtil.ToChar(OperationName);
+            int ID = NativeMethods.OMimportOperation(Path, OperationID, Name, ConversionUtil.ToSByte(SetOpViewsToCurrentSystemViews));
+            ConversionUtil.FreeString(Path);
+            ConversionUtil.FreeString(Name);
+            return Operation.ReadOperation(ID);
+        }
 
         public static void UnSelectOperations(Operation[] OpsToUnSelect, bool Unused)
         {
