@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Dorriria.App.Exceptions;
 using Dorriria.IO;
@@ -224,8 +225,9 @@ public class DorririaFilesDisplayTests : IDisposable
 
     /// <summary>
     /// Shows a message box through show, and answers it as a person would: a timer on the same
-    /// thread clicks the box's button whose text is answer. Returns the box's title, or null when
-    /// no such button showed within ten seconds (the box is then closed).
+    /// thread clicks the button whose text is answer on the shown modal box (other tests' windows
+    /// may still be open). Returns the box's title, or null when the box had no such button (it
+    /// is then closed after ten seconds).
     /// </summary>
     private static string Answer(string answer, Action show)
     {
@@ -235,25 +237,20 @@ public class DorririaFilesDisplayTests : IDisposable
         {
             timer.Tick += (sender, e) =>
             {
-                if (++ticks == 100 && Application.OpenForms.Count > 0)
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                Button button = box == null ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer);
+                if (box == null || (button == null && ++ticks < 100))
                 {
-                    timer.Stop();
-                    Application.OpenForms[Application.OpenForms.Count - 1].Close();
                     return;
                 }
-                foreach (Form box in Application.OpenForms)
+                timer.Stop();
+                if (button == null)
                 {
-                    foreach (Control button in box.Controls)
-                    {
-                        if (button is Button && button.Text == answer)
-                        {
-                            timer.Stop();
-                            title = box.Text;
-                            ((Button)button).PerformClick();
-                            return;
-                        }
-                    }
+                    box.Close();
+                    return;
                 }
+                title = box.Text;
+                button.PerformClick();
             };
             timer.Start();
             show();
