@@ -3,7 +3,7 @@
 // Configuration, RegistryVariable, CallExceptionHandlers, ...) that the Dorriria API library calls,
 // declared as it calls them, in the global namespace. The host's state is kept in memory, so what
 // the library writes it reads back. One file per area:
-//   Host.cs          this note, the host's memory and the work still to come (Pending)
+//   Host.cs          this note and the host's memory
 //   Licence.cs       product enable bits and the solids check: always "no"
 //   App.cs           add-in start: the right-click flag, the exception handler
 //   Entities.cs      the part's entities and levels (NativeEntity)
@@ -32,17 +32,6 @@ internal static unsafe class HostMemory
         *global = default(T);
         return global;
     }
-}
-
-/// <summary>
-/// The issues that bring the host's remaining behaviour; each unfinished call throws
-/// NotImplementedException naming one of them.
-/// </summary>
-internal static class Pending
-{
-    public const string Files = "issue: Dorriria: part files, display, views, prompts, dialogs, undo, spreadsheets, shell and registry work through the host stand-in";
-    public const string Entities = "issue: Dorriria: geometry entities, levels and geometry search work through the host stand-in";
-    public const string Toolpaths = "issue: Dorriria: tools, operations, chains, groups, machine groups and posting work through the host stand-in";
 }
 
 /// <summary>
