@@ -52,7 +52,7 @@ namespace Dorriria.Database
                         NativeMethods.OMgetChain(Op.ID, Found.Count, First, Length);
                     CurveGeometry[] Curves = new CurveGeometry[Length];
                     for (int i = 0; i < Length; i++)
-                        Curves[i] = ReadCurve(IDs[i]);
+                        Curves[i] = (CurveGeometry)Geometry.Load(IDs[i]);
                     Found.Add(new Chain(Curves));
                 }
                 Chains = Found.Count == 0 ? null : Found.ToArray();
@@ -84,22 +84,6 @@ namespace Dorriria.Database
                 }
             }
             return true;
-        }
-
-        /// <summary>
-        /// The curve with that ID as its class.
-        /// </summary>
-        private static unsafe CurveGeometry ReadCurve(int ID)
-        {
-            NativeEntity Ent;
-            Module1.get_ent(ID, &Ent);
-            switch (Ent.type)
-            {
-                case 0x0004: return new ArcGeometry(ID);
-                case 0x0008: return new PSplineCurve(ID);
-                case 0x0080: return new NURBSCurve(ID);
-                default: return new LineGeometry(ID);
-            }
         }
     }
 }
