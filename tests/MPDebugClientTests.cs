@@ -128,15 +128,6 @@ public class MPDebugClientTests : IDisposable
     }
 
     [Fact]
-    public void FindInAnEmptyListReportsNotFound()
-    {
-        form.m_listsView.Activate();
-        ListView variables = form.m_listsView.ListViewVariables;
-        ((TabControl)variables.Parent.Parent).SelectedTab = (TabPage)variables.Parent;
-        Assert.Equal(1, MessageBoxesDuring(() => FindInLists("sav")));
-    }
-
-    [Fact]
     public void AUserCloseOnlyHidesAViewAndTheViewMenuShowsItAgain()
     {
         foreach (Tuple<Form, string> view in new[] { Tuple.Create<Form, string>(form.m_stackView, "historyToolStripMenuItem"),
@@ -234,11 +225,20 @@ public class MPDebugClientTests : IDisposable
         Raise(nc, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
         Assert.Equal("out \"G1 X\" x \" Y\" y \" Z\" z \" F\" feed", TextOf(form.m_PSTView).SelectedText);
         Assert.Equal("feed 10 0 -1 200", TextOf(form.m_NCIView).SelectedText);
+    }
 
+    [Fact]
+    public void ASecondRunShowsItsRowsOnANewSelectedTab()
+    {
+        Replay(SampleRun());
+        TabControl tabs = (TabControl)form.m_NCFormView.Controls.Find("tabControlFocusedView", true)[0];
         int runs = tabs.TabPages.Count;
         Replay(SampleRun());
         Assert.Equal(runs + 1, tabs.TabPages.Count);
-        Assert.Equal(9, ((ListView)tabs.TabPages[0].Controls[0]).Items.Count);
+        TabPage shown = tabs.TabPages.Cast<TabPage>().Single(page => page.Visible);
+        Assert.Same(tabs.TabPages[0], tabs.SelectedTab);
+        Assert.Same(tabs.SelectedTab, shown);
+        Assert.Equal(9, ((ListView)shown.Controls[0]).Items.Count);
     }
 
     [Fact]

@@ -209,6 +209,9 @@ namespace MPDebugClient
                 tabPage.Text = nameString;
                 tabPage.UseVisualStyleBackColor = true;
                 tabControlFocusedView.TabPages.Insert(0, tabPage);
+                // Index 0 was already selected, and under Mono selecting the same index again
+                // keeps the old page shown, so the selection passes through that page first.
+                tabControlFocusedView.SelectedIndex = 1;
                 tabControlFocusedView.SelectedIndex = 0; //adding a tab, make it visible
             }
             m_nNCLine = 1; //OK, new NC line, so start the counter over
