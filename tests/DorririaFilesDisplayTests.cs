@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Dorriria.App.Exceptions;
+using Dorriria.Curves;
 using Dorriria.IO;
 using Dorriria.IO.Types;
 using Dorriria.Math;
@@ -30,33 +31,48 @@ public class DorririaFilesDisplayTests : IDisposable
     }
 
     [Fact]
-    public void APartIsSavedOpenedMergedAndEmptied()
+    public void APartFileHoldsThePartWhichOpenReplacesOrMergesAndNewEmpties()
     {
         string part = Path.Combine(folder, "bracket" + FileManager.PartExtension), library = Path.Combine(folder, "holes" + CFile.library_extension);
+        string other = Path.Combine(folder, "plate" + FileManager.PartExtension);
         Assert.Equal(".MCX-6", FileManager.PartExtension);
         Assert.True(FileManager.New());
-        CFile.Document.Add("line 0 0 10 0");
+        LineGeometry line = new LineGeometry(new Point3D(0, 0, 0), new Point3D(10, 0, 0));
+        Assert.True(line.Commit());
+        Assert.False(FileManager.New(true));
+        ContourOperation contour = new ContourOperation { Name = "EDGE" };
+        contour.SetChainArray(new[] { new Chain(new CurveGeometry[] { line }) });
+        Assert.True(contour.Commit());
         Assert.True(FileManager.SaveAs(part, true));
         Assert.Equal(0, CRepos.save_bitmap_in_file);
-        Assert.Equal(new[] { "DORRIRIA PART", "thumbnail", "line 0 0 10 0" }, File.ReadAllLines(part));
+        Assert.Equal(new[] { "DORRIRIA PART", "thumbnail" }, File.ReadAllLines(part).Take(2));
+        Assert.Equal("bracket", CParamRec.part_name);
         Assert.True(FileManager.SaveAs(library));
         Assert.Equal(part, FileManager.CurrentFileName);
 
         Assert.True(FileManager.New());
-        Assert.Empty(CFile.Document);
+        Assert.Empty(SearchManager.GetGeometry());
+        Assert.Empty(SearchManager.GetOperations());
         Assert.Equal("", FileManager.CurrentFileName);
+        Assert.True(new LineGeometry(new Point3D(5, 5, 0), new Point3D(5, 9, 0)).Commit());
+        Assert.True(FileManager.SaveAs(other));
         Assert.True(FileManager.Open(part));
+        LineGeometry back = Assert.IsType<LineGeometry>(Assert.Single(SearchManager.GetGeometry()));
+        Assert.Equal(new Point3D(10, 0, 0), back.EndPoint2);
+        ContourOperation opened = Assert.IsType<ContourOperation>(Assert.Single(SearchManager.GetOperations()));
+        Assert.Equal("EDGE", opened.Name);
+        Assert.Equal(back.GetGeometryID(), Assert.Single(Assert.Single(opened.m_Chains).Curves).GetGeometryID());
         Assert.Equal(part, FileManager.CurrentFileName);
         Assert.Equal("bracket", CParamRec.part_name);
-        Assert.True(FileManager.Open(false, library, true));
-        Assert.Equal(new[] { "line 0 0 10 0", "line 0 0 10 0" }, CFile.Document);
 
+        Assert.True(FileManager.Open(false, library, true));
+        Assert.Equal(2, SearchManager.GetGeometry().Length);
+        ContourOperation merged = (ContourOperation)Assert.Single(SearchManager.GetOperations(), o => o.ID != opened.ID);
+        Assert.NotEqual(back.GetGeometryID(), Assert.Single(Assert.Single(merged.m_Chains).Curves).GetGeometryID());
         Assert.False(FileManager.New(true));
         Assert.False(FileManager.Open(Path.Combine(folder, "missing.MCX-6")));
         Assert.Equal(library, FileManager.CurrentFileName);
         Assert.True(FileManager.SaveAs(part));
-        Assert.True(FileManager.Save());
-        Assert.Equal(new[] { "DORRIRIA PART", "line 0 0 10 0", "line 0 0 10 0" }, File.ReadAllLines(part));
         Assert.True(FileManager.New(true));
     }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Dorriria.App.Exceptions;
@@ -25,6 +27,61 @@ public class DorririaToolpathTests
             Assert.True(lines[i].Commit());
         }
         return new Chain(lines);
+    }
+
+    /// <summary>
+    /// Posts into a new folder; returns each NC file's text by the file's name.
+    /// </summary>
+    static Dictionary<string, string> Post(Action<string> post)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "DorririaPost" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        try
+        {
+            post(folder);
+            return Directory.GetFiles(folder, "*.NC").ToDictionary(Path.GetFileName, File.ReadAllText);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    static LineGeometry Line(double x1, double y1, double x2, double y2)
+    {
+        LineGeometry line = new LineGeometry(new Point3D(x1, y1, 0), new Point3D(x2, y2, 0));
+        Assert.True(line.Commit());
+        return line;
+    }
+
+    [Fact]
+    public void APocketIsCutAlongItsChainWhicheverWayEachSideWasDrawn()
+    {
+        PocketOperation pocket = new PocketOperation();
+        pocket.SetChainArray(new[] { new Chain(new CurveGeometry[] { Line(20, 0, 0, 0), Line(20, 0, 20, 20), Line(0, 0, 20, 20) }) });
+        Assert.True(pocket.Commit());
+        string nc = Assert.Single(Post(folder => OperationsManager.PostOperations(new Operation[] { pocket }, folder))).Value;
+        Assert.Contains("G0 X0 Y0 Z0\nG1 X20 Y0 Z0\nG1 X20 Y20 Z0\nG1 X0 Y0 Z0\nM30", nc);
+    }
+
+    [Fact]
+    public void PostAllOperationsPostsOnlyTheSelectedOnes()
+    {
+        Operation left = new EngraveOperation(), chosen = new EngraveOperation();
+        Assert.True(left.Commit() && chosen.Commit());
+        OperationsManager.UnSelectAllOperations();
+        OperationsManager.SelectOperations(new[] { chosen });
+        Assert.Equal(new[] { "OP" + chosen.ID + ".NC" }, Post(folder => OperationsManager.PostAllOperations(folder, false)).Keys);
+        OperationsManager.UnSelectAllOperations();
+    }
+
+    [Fact]
+    public void DrillPointsGivenThroughTheSetterKeepTheirDepths()
+    {
+        DrillOperation drill = new DrillOperation { DrillPoints = new ArrayList { new DrillPoint(new Point3D(5, 5, 0), -12.5, 2) } };
+        Assert.True(drill.Commit());
+        string nc = Assert.Single(Post(folder => OperationsManager.PostOperations(new Operation[] { drill }, folder))).Value;
+        Assert.Contains("G81 X5 Y5 Z-12.5\n", nc);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 // Part of the Dorriria host stand-in (see Host.cs): the part's entities and its levels.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 /// <summary>
@@ -129,7 +130,8 @@ public static unsafe partial class Module1
     /// <summary>
     /// Stores a record: a new one (id 0) gets the next ID, the main level, the alive state and
     /// the construction view, written back into the record; an existing one replaces the stored
-    /// record. Returns the ID, or 0 for an ID the part does not hold or a solid (solids refused).
+    /// record. Either marks the part changed. Returns the ID, or 0 for an ID the part does not
+    /// hold or a solid (solids refused).
     /// </summary>
     public static int store_ent(NativeEntity* ent)
     {
@@ -145,6 +147,7 @@ public static unsafe partial class Module1
         else if (!entities.ContainsKey(ent->id))
             return 0;
         entities[ent->id] = *ent;
+        CRepos.db_changed = true;
         return ent->id;
     }
 
@@ -161,11 +164,14 @@ public static unsafe partial class Module1
     }
 
     /// <summary>
-    /// Deletes the entity with that ID: 1, or 0 when the part does not hold it.
+    /// Deletes the entity with that ID, which marks the part changed: 1, or 0 when the part does
+    /// not hold it.
     /// </summary>
     public static sbyte delete_ent(int id)
     {
-        return (sbyte)(entities.Remove(id) ? 1 : 0);
+        if (!entities.Remove(id)) return 0;
+        CRepos.db_changed = true;
+        return 1;
     }
 
     /// <summary>
@@ -207,7 +213,7 @@ public static unsafe partial class Module1
                     arc.e2 = second.e2;
                     entities[arc.id] = arc;
                     entities.Remove(second.id);
-                    joined = true;
+                    joined = CRepos.db_changed = true;
                     break;
                 }
                 if (joined)
@@ -237,7 +243,36 @@ public static unsafe partial class Module1
         }
         foreach (int id in duplicates)
             entities.Remove(id);
+        CRepos.db_changed |= duplicates.Count > 0;
         return duplicates.Count;
+    }
+
+    /// <summary>
+    /// The part's entities as part-file records.
+    /// </summary>
+    internal static IEnumerable<string> entity_records()
+    {
+        return entities.Values.Select(ent => PartRecord.Write("entity", ent));
+    }
+
+    /// <summary>
+    /// Adds the entity of a part file's "entity" record to the part, under its own ID unless the
+    /// part holds that ID (then under the next); a surface's entities are those the file's IDs
+    /// took. False for another kind of record.
+    /// </summary>
+    internal static bool read_entity(string kind, Queue<string> fields, PartIds ids)
+    {
+        if (kind != "entity") return false;
+        NativeEntity ent = (NativeEntity)PartRecord.Read(typeof(NativeEntity), fields);
+        int id = entities.ContainsKey(ent.id) ? last_ent_id + 1 : ent.id;
+        ids.Entities[ent.id] = id;
+        ent.id = id;
+        last_ent_id = Math.Max(last_ent_id, id);
+        ent.srf.curve1 = PartIds.Of(ids.Entities, ent.srf.curve1);
+        ent.srf.curve2 = PartIds.Of(ids.Entities, ent.srf.curve2);
+        ent.srf.curve3 = PartIds.Of(ids.Entities, ent.srf.curve3);
+        entities[id] = ent;
+        return true;
     }
 
     private static bool same_point(p_3d a, p_3d b)

@@ -1,11 +1,15 @@
-// Part of the Dorriria host stand-in (see Host.cs): the part file (new, open, save, print). The
-// document is a list of text records; a part file is a plain text file of the stand-in's own
-// making: a header line, "thumbnail" when a screen image was saved with it, then the records.
+// Part of the Dorriria host stand-in (see Host.cs): the part file (new, open, save, print). A
+// part file is a plain text file of the stand-in's own making: a header line, "thumbnail" when a
+// screen image was saved with it, the document's text records, then the part's own records (see
+// PartRecord): its entities, tools, operations, their drive chains and drill points.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 
 public enum OSOpenPathTypes : short
 {
@@ -32,7 +36,7 @@ public static unsafe class CFile
     public const string library_extension = ".LIB-6";
 
     /// <summary>
-    /// The current document's records, in order.
+    /// The current document's text records that are not the part's own, in order.
     /// </summary>
     public static readonly List<string> Document = new List<string>();
 
@@ -52,19 +56,28 @@ public static unsafe class CFile
     public static readonly List<string> Printed = new List<string>();
 
     /// <summary>
-    /// Empties the document, unless it holds unsaved changes (the host would ask to save them first).
+    /// Empties the document and the part, unless it holds unsaved changes (the host would ask to
+    /// save them first).
     /// </summary>
     public static sbyte DoFileNew(sbyte openFirstTab)
     {
         if (CRepos.db_changed) return 0;
-        Document.Clear();
+        EmptyPart();
         return 1;
+    }
+
+    private static void EmptyPart()
+    {
+        Document.Clear();
+        Module1.entities.Clear();
+        NativeMethods.EmptyToolpaths();
     }
 
     /// <summary>
     /// Reads a file of the host's making (or any text file, one record a line, when asText is
-    /// set) into the document, or after it when merging. Fails on a missing or foreign file, and
-    /// when opening would drop unsaved changes.
+    /// set) in place of the current document and part, or into them when merging. A merged
+    /// record keeps its ID unless the part holds it already. Fails on a missing or foreign file,
+    /// and when opening would drop unsaved changes.
     /// </summary>
     public static sbyte DoFileOpen(sbyte* path, sbyte merge, sbyte asText, short pathType, short openSettings, int unused)
     {
@@ -77,26 +90,35 @@ public static unsafe class CFile
             records.RemoveAt(0);
             records.Remove(Thumbnail);
         }
-        if (merge == 0) Document.Clear();
-        Document.AddRange(records);
+        if (merge == 0) EmptyPart();
+        PartIds ids = new PartIds();
+        foreach (string record in records)
+        {
+            Queue<string> fields = new Queue<string>(record.Split(' '));
+            string kind = fields.Dequeue();
+            if (asText != 0 || !(Module1.read_entity(kind, fields, ids) || NativeMethods.ReadToolpathRecord(kind, fields, ids)))
+                Document.Add(record);
+        }
         CRepos.db_changed = merge != 0;
         return 1;
     }
 
     /// <summary>
-    /// Saves the document as the part file at path, which becomes the current file.
+    /// Saves the document and the part as the part file at path, which becomes the current file
+    /// and names the part.
     /// </summary>
     public static sbyte CFile_DoFileSave(sbyte* path, short pathType, short saveOptions)
     {
         string file = new string(path);
         if (!Write(file, PartHeader, CRepos.save_bitmap_in_file != 0 && screen_captured)) return 0;
         current_file_name = file;
+        CParamRec.UpdateCurrentPartName();
         CRepos.db_changed = false;
         return 1;
     }
 
     /// <summary>
-    /// Saves the document as a library file; the current file stays as it is.
+    /// Saves the document and the part as a library file; the current file stays as it is.
     /// </summary>
     public static sbyte DoLibrarySave(sbyte* path, sbyte thumbnail)
     {
@@ -108,6 +130,8 @@ public static unsafe class CFile
         List<string> lines = new List<string> { header };
         if (thumbnail) lines.Add(Thumbnail);
         lines.AddRange(Document);
+        lines.AddRange(Module1.entity_records());
+        lines.AddRange(NativeMethods.ToolpathRecords());
         try
         {
             File.WriteAllLines(file, lines);
@@ -174,6 +198,67 @@ public static unsafe class CFile
         if (current_file_name.Length == 0) return 0;
         Printed.Add(current_file_name);
         return 1;
+    }
+}
+
+/// <summary>
+/// A record of the part in a part file: its kind, then the fields of the host's struct as
+/// invariant numbers, nested structs in line and fixed text buffers left out (a record with a
+/// name ends with it).
+/// </summary>
+internal static class PartRecord
+{
+    public static string Write(string kind, object record, string name = null)
+    {
+        List<string> fields = new List<string> { kind };
+        Flatten(record, fields);
+        if (name != null) fields.Add(name);
+        return string.Join(" ", fields);
+    }
+
+    private static void Flatten(object record, List<string> fields)
+    {
+        foreach (FieldInfo field in record.GetType().GetFields())
+        {
+            object value = field.GetValue(record);
+            if (field.IsDefined(typeof(FixedBufferAttribute), false)) continue;
+            if (value is double) fields.Add(((double)value).ToString("R", CultureInfo.InvariantCulture));
+            else if (field.FieldType.IsPrimitive) fields.Add(Convert.ToString(value, CultureInfo.InvariantCulture));
+            else Flatten(value, fields);
+        }
+    }
+
+    /// <summary>
+    /// Takes a struct of that type from the front of the fields, as Write wrote it.
+    /// </summary>
+    public static object Read(Type type, Queue<string> fields)
+    {
+        object record = Activator.CreateInstance(type);
+        foreach (FieldInfo field in type.GetFields())
+        {
+            if (field.IsDefined(typeof(FixedBufferAttribute), false)) continue;
+            field.SetValue(record, field.FieldType.IsPrimitive
+                ? Convert.ChangeType(fields.Dequeue(), field.FieldType, CultureInfo.InvariantCulture) : Read(field.FieldType, fields));
+        }
+        return record;
+    }
+}
+
+/// <summary>
+/// The IDs that the records of one opened part file took in the part, by the file's IDs.
+/// </summary>
+internal sealed class PartIds
+{
+    public readonly Dictionary<int, int> Entities = new Dictionary<int, int>(), Tools = new Dictionary<int, int>(),
+        Operations = new Dictionary<int, int>();
+
+    /// <summary>
+    /// The ID that the file's ID took, or the ID itself when no record of the file took it.
+    /// </summary>
+    public static int Of(Dictionary<int, int> ids, int id)
+    {
+        int taken;
+        return ids.TryGetValue(id, out taken) ? taken : id;
     }
 }
 

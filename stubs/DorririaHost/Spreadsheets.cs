@@ -25,7 +25,8 @@ public static unsafe partial class Module1
         {
             workbook = System.IO.File.Exists(file) ? new XLWorkbook(file) : new XLWorkbook();
         }
-        catch (System.Exception e) when (e is System.IO.IOException || e is System.IO.InvalidDataException || e is System.UnauthorizedAccessException)
+        catch (System.Exception e) when (e is System.IO.IOException || e is System.IO.InvalidDataException || e is System.UnauthorizedAccessException
+            || e is System.IO.FileFormatException)
         {
             return false;
         }

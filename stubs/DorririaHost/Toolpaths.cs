@@ -96,7 +96,8 @@ public static unsafe partial class NativeMethods
     // --- the tool list ---
 
     /// <summary>
-    /// Writes a tool; slot 0 adds it to the active machine group's list. Returns its slot.
+    /// Writes a tool, which marks the part changed; slot 0 adds it to the active machine group's
+    /// list. Returns its slot.
     /// </summary>
     public static int tl_write(tool_ent* tl)
     {
@@ -111,6 +112,7 @@ public static unsafe partial class NativeMethods
         else
             tl->machine_group = tools[tl->slot].machine_group;
         tools[tl->slot] = *tl;
+        CRepos.db_changed = true;
         return tl->slot;
     }
 
@@ -121,7 +123,9 @@ public static unsafe partial class NativeMethods
 
     public static sbyte tl_delete(int slot)
     {
-        return (sbyte)(tools.Remove(slot) ? 1 : 0);
+        if (!tools.Remove(slot)) return 0;
+        CRepos.db_changed = true;
+        return 1;
     }
 
     /// <summary>
@@ -143,8 +147,8 @@ public static unsafe partial class NativeMethods
     // --- operations, their drive chains and drill points ---
 
     /// <summary>
-    /// Writes an operation, and its record in the document; op_idn 0 adds it to the active group
-    /// in the tool view (unless it has a view). Returns its ID, 0 on failure.
+    /// Writes an operation, which changes the document; op_idn 0 adds it to the active group in
+    /// the tool view (unless it has a view). Returns its ID, 0 on failure.
     /// </summary>
     public static int OMwriteOperation(operation* op)
     {
@@ -158,13 +162,7 @@ public static unsafe partial class NativeMethods
         else if (!ops.ContainsKey(op->op_idn))
             return 0;
         ops[op->op_idn] = *op;
-        string key = "operation " + op->op_idn + " ";
-        string record = key + Invariant($"{op->opcode} {op->view} {op->tool_number} {op->tool_diameter} {new string(op->name)}");
-        int at = CFile.Document.FindIndex(r => r.StartsWith(key));
-        if (at < 0)
-            CFile.Document.Add(record);
-        else
-            CFile.Document[at] = record;
+        CRepos.db_changed = true;
         return op->op_idn;
     }
 
@@ -180,15 +178,19 @@ public static unsafe partial class NativeMethods
             return 0;
         foreach (string record in File.ReadLines(file))
         {
-            string[] field = record.Split(new[] { ' ' }, 7);
-            if (field.Length < 7 || field[0] != "operation" || (name == null ? field[1] != id.ToString() : field[6] != new string(name)))
+            Queue<string> fields = new Queue<string>(record.Split(' '));
+            if (fields.Dequeue() != "operation")
+                continue;
+            operation saved = (operation)PartRecord.Read(typeof(operation), fields);
+            string savedName = string.Join(" ", fields);
+            if (name == null ? saved.op_idn != id : savedName != new string(name))
                 continue;
             operation op = new operation();
-            op.opcode = int.Parse(field[2]);
-            op.view = currentView != 0 ? *Module1.__imp_tool_view_n : short.Parse(field[3]);
-            op.tool_number = int.Parse(field[4]);
-            op.tool_diameter = double.Parse(field[5], CultureInfo.InvariantCulture);
-            Module1.CopyText(field[6], op.name);
+            op.opcode = saved.opcode;
+            op.view = currentView != 0 ? *Module1.__imp_tool_view_n : saved.view;
+            op.tool_number = saved.tool_number;
+            op.tool_diameter = saved.tool_diameter;
+            Module1.CopyText(savedName, op.name);
             return OMwriteOperation(&op);
         }
         return 0;
@@ -274,6 +276,88 @@ public static unsafe partial class NativeMethods
         for (int i = 0; i < found.Length && i < max; i++)
             points[i] = found[i];
         return found.Length;
+    }
+
+    // --- the part file's records ---
+
+    /// <summary>
+    /// The part's tools, operations, drive chains ("chain", the operation's ID, the entities'
+    /// IDs) and drill points ("drill", the operation's ID, the points) as part-file records.
+    /// </summary>
+    internal static IEnumerable<string> ToolpathRecords()
+    {
+        List<string> records = new List<string>();
+        foreach (tool_ent tool in tools.Values)
+        {
+            tool_ent t = tool;
+            records.Add(PartRecord.Write("tool", t, new string(t.name)));
+        }
+        foreach (operation op in ops.Values)
+        {
+            operation o = op;
+            records.Add(PartRecord.Write("operation", o, new string(o.name)));
+        }
+        foreach (KeyValuePair<int, List<int[]>> opChains in chains)
+            records.AddRange(opChains.Value.Select(chain => "chain " + opChains.Key + " " + string.Join(" ", chain)));
+        foreach (KeyValuePair<int, drill_pt[]> points in drillPoints)
+            records.Add("drill " + points.Key + string.Concat(points.Value.Select(p => PartRecord.Write("", p))));
+        return records;
+    }
+
+    /// <summary>
+    /// Adds the tool, operation, chain or drill points of a part file's record to the part. A
+    /// tool or operation keeps its own number unless the part holds it (then it takes the next);
+    /// what points at one points at the number it took. False for another kind of record.
+    /// </summary>
+    internal static bool ReadToolpathRecord(string kind, Queue<string> fields, PartIds ids)
+    {
+        switch (kind)
+        {
+            case "tool":
+                tool_ent tool = (tool_ent)PartRecord.Read(typeof(tool_ent), fields);
+                Module1.CopyText(string.Join(" ", fields), tool.name);
+                tool.slot = Renumber(tools, tool.slot, ids.Tools);
+                tools[tool.slot] = tool;
+                return true;
+            case "operation":
+                operation op = (operation)PartRecord.Read(typeof(operation), fields);
+                Module1.CopyText(string.Join(" ", fields), op.name);
+                op.tool_slot = PartIds.Of(ids.Tools, op.tool_slot);
+                op.op_idn = Renumber(ops, op.op_idn, ids.Operations);
+                ops[op.op_idn] = op;
+                return true;
+            case "chain":
+                int chainOp = PartIds.Of(ids.Operations, int.Parse(fields.Dequeue()));
+                if (!chains.ContainsKey(chainOp))
+                    chains[chainOp] = new List<int[]>();
+                chains[chainOp].Add(fields.Select(id => PartIds.Of(ids.Entities, int.Parse(id))).ToArray());
+                return true;
+            case "drill":
+                int drillOp = PartIds.Of(ids.Operations, int.Parse(fields.Dequeue()));
+                List<drill_pt> points = new List<drill_pt>();
+                while (fields.Count > 0)
+                    points.Add((drill_pt)PartRecord.Read(typeof(drill_pt), fields));
+                drillPoints[drillOp] = points.ToArray();
+                return true;
+        }
+        return false;
+    }
+
+    static int Renumber<T>(SortedDictionary<int, T> table, int id, Dictionary<int, int> ids)
+    {
+        ids[id] = table.ContainsKey(id) ? NextKey(table) : id;
+        return ids[id];
+    }
+
+    /// <summary>
+    /// Empties the part's tools, operations, drive chains and drill points.
+    /// </summary>
+    internal static void EmptyToolpaths()
+    {
+        tools.Clear();
+        ops.Clear();
+        chains.Clear();
+        drillPoints.Clear();
     }
 
     // --- the operations manager ---
@@ -373,23 +457,49 @@ public static unsafe partial class NativeMethods
         if (drillPoints.TryGetValue(op.op_idn, out points))
             foreach (drill_pt p in points)
                 nc.Append(Invariant($"G81 X{p.x} Y{p.y} Z{(p.depth < 1e37 ? p.depth : p.z)}\n"));
+        // Each curve is cut from the end where the tool stands to its other end; a chain starts at
+        // the end of its first curve that does not lead on to the second.
         List<int[]> opChains;
         if (chains.TryGetValue(op.op_idn, out opChains))
             foreach (int[] chain in opChains)
-                for (int i = 0; i < chain.Length; i++)
+            {
+                List<NativeEntity> curves = new List<NativeEntity>();
+                foreach (int id in chain)
                 {
                     NativeEntity e;
-                    if (Module1.get_ent(chain[i], &e) == 0)
-                        continue;
-                    if (i == 0)
-                        nc.Append(Invariant($"G0 X{e.e1.x} Y{e.e1.y} Z{e.e1.z}\n"));
-                    if (e.type == 4)
-                        nc.Append(Invariant($"G3 X{e.e2.x} Y{e.e2.y} Z{e.e2.z} I{e.c.x - e.e1.x} J{e.c.y - e.e1.y}\n"));
-                    else
-                        nc.Append(Invariant($"G1 X{e.e2.x} Y{e.e2.y} Z{e.e2.z}\n"));
+                    if (Module1.get_ent(id, &e) != 0)
+                        curves.Add(e);
                 }
+                if (curves.Count == 0)
+                    continue;
+                p_3d at = curves.Count > 1 && Nearer(curves[0].e1, curves[1]) < Nearer(curves[0].e2, curves[1]) ? curves[0].e2 : curves[0].e1;
+                nc.Append(Invariant($"G0 X{at.x} Y{at.y} Z{at.z}\n"));
+                foreach (NativeEntity e in curves)
+                {
+                    bool reversed = Distance(at, e.e2) < Distance(at, e.e1);
+                    p_3d from = reversed ? e.e2 : e.e1;
+                    at = reversed ? e.e1 : e.e2;
+                    if (e.type == 4)
+                        nc.Append(Invariant($"{(reversed ? "G2" : "G3")} X{at.x} Y{at.y} Z{at.z} I{e.c.x - from.x} J{e.c.y - from.y}\n"));
+                    else
+                        nc.Append(Invariant($"G1 X{at.x} Y{at.y} Z{at.z}\n"));
+                }
+            }
         nc.Append("M30\n%\n");
         return nc.ToString();
+    }
+
+    static double Distance(p_3d a, p_3d b)
+    {
+        return System.Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
+    }
+
+    /// <summary>
+    /// How far the point is from the nearer end of the curve.
+    /// </summary>
+    static double Nearer(p_3d point, NativeEntity curve)
+    {
+        return System.Math.Min(Distance(point, curve.e1), Distance(point, curve.e2));
     }
 
     static int NextKey<T>(SortedDictionary<int, T> table)

@@ -89,12 +89,12 @@ namespace Dorriria.Operations {
 				DrillPointsArray = new ArrayList();
 				DrillPointsArray.Clear();
 
-				// Each point is copied into a new DrillPoint, so later changes to the caller's
-				// list or its items do not reach this operation; an element that is not a
-				// DrillPoint makes the cast throw.
+				// Each point is copied, with its depth and jump height, into a new DrillPoint, so
+				// later changes to the caller's list or its items do not reach this operation; an
+				// element that is not a DrillPoint makes the cast throw.
 				foreach (DrillPoint DP in value) {
 					//get a new DrillPoint object
-					DrillPoint NewDP = new DrillPoint(DP.PointData, DP.ArcData);
+					DrillPoint NewDP = new DrillPoint(DP.PointData, DP.ArcData) { Depth = DP.Depth, JumpHeight = DP.JumpHeight };
 					DrillPointsArray.Add(NewDP);
 				}
 			}

@@ -50,7 +50,7 @@ namespace Dorriria.Operations
 
         public static void PostAllOperations(string NCDestinationPath, bool EditNCAfterwords, bool AlsoCreateNCIFile, bool Unused)
         {
-            PostOperations(SearchManager.GetOperations(), NCDestinationPath, EditNCAfterwords, AlsoCreateNCIFile, Unused);
+            PostOperations(SearchManager.GetOperations(true), NCDestinationPath, EditNCAfterwords, AlsoCreateNCIFile, Unused);
         }
 
         /// <summary>
