@@ -220,8 +220,8 @@ internal static class PartRecord
     {
         foreach (FieldInfo field in record.GetType().GetFields())
         {
-            object value = field.GetValue(record);
             if (field.IsDefined(typeof(FixedBufferAttribute), false)) continue;
+            object value = field.GetValue(record);
             if (value is double) fields.Add(((double)value).ToString("R", CultureInfo.InvariantCulture));
             else if (field.FieldType.IsPrimitive) fields.Add(Convert.ToString(value, CultureInfo.InvariantCulture));
             else Flatten(value, fields);
