@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices;
 
 /// <summary>
 /// A point of the host's records.
@@ -113,7 +112,11 @@ public static unsafe partial class Module1
     /// <summary>
     /// Whether the main level is visible (1) or not.
     /// </summary>
-    public static sbyte __imp_main_level_vis { get; set; } = 1;
+    public static sbyte __imp_main_level_vis
+    {
+        get { return (sbyte)is_level_visible(__imp_main_level); }
+        set { set_level_visible(__imp_main_level, value); }
+    }
 
     /// <summary>
     /// The main (current) level's number.
@@ -156,11 +159,7 @@ public static unsafe partial class Module1
     /// </summary>
     public static sbyte get_ent(int id, NativeEntity* ent)
     {
-        NativeEntity found;
-        if (!entities.TryGetValue(id, out found))
-            return 0;
-        *ent = found;
-        return 1;
+        return HostMemory.Find(entities, id, ent);
     }
 
     /// <summary>
@@ -277,8 +276,13 @@ public static unsafe partial class Module1
 
     private static bool same_point(p_3d a, p_3d b)
     {
+        return distance(a, b) <= CRepos.system_tolerance;
+    }
+
+    internal static double distance(p_3d a, p_3d b)
+    {
         double dx = a.x - b.x, dy = a.y - b.y, dz = a.z - b.z;
-        return Math.Sqrt(dx * dx + dy * dy + dz * dz) <= CRepos.system_tolerance;
+        return Math.Sqrt(dx * dx + dy * dy + dz * dz);
     }
 
     // The levels' names, level-set names and hidden levels (every other level is visible).
@@ -376,9 +380,7 @@ public static unsafe partial class Module1
     {
         string text;
         names.TryGetValue(level, out text);
-        Marshal.FreeHGlobal(last_level_string);
-        last_level_string = Marshal.StringToHGlobalAnsi(text ?? string.Empty);
-        return (sbyte*)last_level_string;
+        return HostMemory.Text(ref last_level_string, text ?? string.Empty);
     }
 
     /// <summary>

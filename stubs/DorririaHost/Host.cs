@@ -16,6 +16,7 @@
 // The library's partial managers call the host's module functions and `__imp_*` globals
 // unqualified; each such file says `using static Module1;`.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 /// <summary>
@@ -31,6 +32,28 @@ internal static unsafe class HostMemory
         T* global = (T*)Marshal.AllocHGlobal(sizeof(T));
         *global = default(T);
         return global;
+    }
+
+    /// <summary>
+    /// Copies the table's record under key into record: 1, or 0 when the table has none.
+    /// </summary>
+    public static sbyte Find<T>(SortedDictionary<int, T> table, int key, T* record) where T : unmanaged
+    {
+        T found;
+        if (!table.TryGetValue(key, out found))
+            return 0;
+        *record = found;
+        return 1;
+    }
+
+    /// <summary>
+    /// The text in host memory, valid until the next call with the same kept pointer.
+    /// </summary>
+    public static sbyte* Text(ref IntPtr kept, string text)
+    {
+        Marshal.FreeHGlobal(kept);
+        kept = Marshal.StringToHGlobalAnsi(text);
+        return (sbyte*)kept;
     }
 }
 

@@ -118,7 +118,7 @@ public static unsafe partial class NativeMethods
 
     public static sbyte tl_read(int slot, tool_ent* tl)
     {
-        return Find(tools, slot, tl);
+        return HostMemory.Find(tools, slot, tl);
     }
 
     public static sbyte tl_delete(int slot)
@@ -198,7 +198,7 @@ public static unsafe partial class NativeMethods
 
     public static sbyte OMreadOperation(int id, operation* op)
     {
-        return Find(ops, id, op);
+        return HostMemory.Find(ops, id, op);
     }
 
     /// <summary>
@@ -238,7 +238,8 @@ public static unsafe partial class NativeMethods
         if (!chains.ContainsKey(op))
             chains[op] = new List<int[]>();
         int[] chain = new int[count];
-        Marshal.Copy((IntPtr)entityIds, chain, 0, count);
+        for (int i = 0; i < count; i++)
+            chain[i] = entityIds[i];
         chains[op].Add(chain);
     }
 
@@ -298,7 +299,7 @@ public static unsafe partial class NativeMethods
             records.Add(PartRecord.Write("operation", o, new string(o.name)));
         }
         foreach (KeyValuePair<int, List<int[]>> opChains in chains)
-            records.AddRange(opChains.Value.Select(chain => "chain " + opChains.Key + " " + string.Join(" ", chain)));
+            records.AddRange(opChains.Value.Select(chain => "chain " + opChains.Key + string.Concat(chain.Select(id => " " + id))));
         foreach (KeyValuePair<int, drill_pt[]> points in drillPoints)
             records.Add("drill " + points.Key + string.Concat(points.Value.Select(p => PartRecord.Write("", p))));
         return records;
@@ -408,7 +409,7 @@ public static unsafe partial class NativeMethods
 
     public static sbyte* ToolLibraryStr(int a, int b, int c, int d)
     {
-        return Text(ref toolLibraryText, toolLibrary);
+        return HostMemory.Text(ref toolLibraryText, toolLibrary);
     }
 
     public static void SetToolLibrary(sbyte* path, int which, bool update)
@@ -418,7 +419,7 @@ public static unsafe partial class NativeMethods
 
     public static sbyte* PostProcFileStr(int a, int b, int c, int d)
     {
-        return Text(ref postFileText, postFile);
+        return HostMemory.Text(ref postFileText, postFile);
     }
 
     public static void SetPostProcFile(sbyte* path, int which)
@@ -476,7 +477,7 @@ public static unsafe partial class NativeMethods
                 nc.Append(Invariant($"G0 X{at.x} Y{at.y} Z{at.z}\n"));
                 foreach (NativeEntity e in curves)
                 {
-                    bool reversed = Distance(at, e.e2) < Distance(at, e.e1);
+                    bool reversed = Module1.distance(at, e.e2) < Module1.distance(at, e.e1);
                     p_3d from = reversed ? e.e2 : e.e1;
                     at = reversed ? e.e1 : e.e2;
                     if (e.type == 4)
@@ -489,17 +490,12 @@ public static unsafe partial class NativeMethods
         return nc.ToString();
     }
 
-    static double Distance(p_3d a, p_3d b)
-    {
-        return System.Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
-    }
-
     /// <summary>
     /// How far the point is from the nearer end of the curve.
     /// </summary>
     static double Nearer(p_3d point, NativeEntity curve)
     {
-        return System.Math.Min(Distance(point, curve.e1), Distance(point, curve.e2));
+        return System.Math.Min(Module1.distance(point, curve.e1), Module1.distance(point, curve.e2));
     }
 
     static int NextKey<T>(SortedDictionary<int, T> table)
@@ -507,21 +503,6 @@ public static unsafe partial class NativeMethods
         return table.Count == 0 ? 1 : table.Keys.Max() + 1;
     }
 
-    static sbyte Find<T>(SortedDictionary<int, T> table, int key, T* record) where T : unmanaged
-    {
-        T found;
-        if (!table.TryGetValue(key, out found))
-            return 0;
-        *record = found;
-        return 1;
-    }
-
-    static sbyte* Text(ref IntPtr kept, string text)
-    {
-        Marshal.FreeHGlobal(kept);
-        kept = Marshal.StringToHGlobalAnsi(text);
-        return (sbyte*)kept;
-    }
 }
 
 public static unsafe partial class Module1
