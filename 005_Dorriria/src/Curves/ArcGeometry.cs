@@ -5,10 +5,6 @@ namespace Dorriria.Curves
     /// </summary>
     public class ArcGeometry : Dorriria.Database.CurveGeometry
     {
-        public ArcGeometry()
-        {
-        }
-
         internal ArcGeometry(int ID)
             : base(ID)
         {

@@ -195,7 +195,7 @@ namespace Dorriria.Database
         /// </summary>
         internal static int IDOf(Geometry Entity)
         {
-            return Entity == null ? 0 : Entity.m_ID;
+            return Entity == null ? 0 : Entity.GetGeometryID();
         }
 
         internal static Point3D ToPoint(p_3d Point)

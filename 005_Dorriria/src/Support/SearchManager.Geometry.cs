@@ -14,8 +14,8 @@ namespace Dorriria.Support
     public sealed partial class SearchManager
     {
         // The kinds of GeometryMask that stand for surfaces and solids.
-        private const int SurfaceKinds = 0x0100;
-        private const int SolidKinds = 0x10000;
+        private static readonly int SurfaceKinds = new GeometryMask { Surfs = true }.BitValue();
+        private static readonly int SolidKinds = new GeometryMask { Solids = true }.BitValue();
 
         public static Geometry[] GetGeometry(GeometryMask GeometryTypes, SelectionMask SelectionTypes, int Level)
         {
