@@ -36,6 +36,7 @@ public class PostRun
     readonly string m_outputMarker, m_ncMarker, m_errMarker;
     readonly List<string[]>[] m_lists = { new List<string[]>(), new List<string[]>(), new List<string[]>() };
     readonly List<string[]> m_records = new List<string[]>();
+    readonly List<int> m_blockLines = new List<int>();
 
     // What the run has reached; the server's threads read it while the replay waits for the client.
     readonly List<VariableQuery> m_ncRows = new List<VariableQuery>();
@@ -65,6 +66,7 @@ public class PostRun
             {
                 string[] block = words[1].Split(' ');
                 m_lists[0].Add(new[] { block[0], Location(block[1], "1") });
+                m_blockLines.Add(int.Parse(block[1]));
             }
             else if (words[0] == "nc")
                 m_records.Add(line.Split(new[] { ' ' }, 6));
@@ -95,8 +97,8 @@ public class PostRun
     /// </summary>
     string BlockOf(int pstLine)
     {
-        string[] block = m_lists[0].LastOrDefault(b => int.Parse(b[1].Substring(b[1].IndexOf(":") + 1).Split(',')[0]) <= pstLine);
-        return block == null ? "" : block[0];
+        int block = m_blockLines.FindLastIndex(line => line != 0 && line <= pstLine);
+        return block < 0 ? "" : m_lists[0][block][0];
     }
 
     bool GetVariable(ref VariableQuery query)

@@ -48,8 +48,7 @@ public static unsafe class Module
             {
                 Match entry = s_entry.Match(line);
                 if (entry.Success)
-                    table[uint.Parse(entry.Groups[1].Value)] = entry.Groups[2].Value.Replace("\"\"", "\"")
-                        .Replace("\\n", "\n").Replace("\\t", "\t").Replace("\\\\", "\\");
+                    table[uint.Parse(entry.Groups[1].Value)] = entry.Groups[2].Value.Replace("\"\"", "\"");
             }
         }
         lock (s_libraries)
