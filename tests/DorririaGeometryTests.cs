@@ -22,7 +22,7 @@ public class DorririaGeometryTests
     private static readonly GeometryMask Arcs = new GeometryMask(false, false, true, false, false, false, false);
     private static readonly SelectionMask All = new SelectionMask(true);
 
-    private static LineGeometry CommittedLine(double x1, double y1, double x2, double y2)
+    internal static LineGeometry CommittedLine(double x1, double y1, double x2, double y2)
     {
         LineGeometry line = new LineGeometry(new Point3D(x1, y1, 0), new Point3D(x2, y2, 0));
         Assert.True(line.Commit());

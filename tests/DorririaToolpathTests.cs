@@ -47,18 +47,12 @@ public class DorririaToolpathTests
         }
     }
 
-    static LineGeometry Line(double x1, double y1, double x2, double y2)
-    {
-        LineGeometry line = new LineGeometry(new Point3D(x1, y1, 0), new Point3D(x2, y2, 0));
-        Assert.True(line.Commit());
-        return line;
-    }
-
     [Fact]
     public void APocketIsCutAlongItsChainWhicheverWayEachSideWasDrawn()
     {
         PocketOperation pocket = new PocketOperation();
-        pocket.SetChainArray(new[] { new Chain(new CurveGeometry[] { Line(20, 0, 0, 0), Line(20, 0, 20, 20), Line(0, 0, 20, 20) }) });
+        pocket.SetChainArray(new[] { new Chain(new CurveGeometry[] { DorririaGeometryTests.CommittedLine(20, 0, 0, 0),
+            DorririaGeometryTests.CommittedLine(20, 0, 20, 20), DorririaGeometryTests.CommittedLine(0, 0, 20, 20) }) });
         Assert.True(pocket.Commit());
         string nc = Assert.Single(Post(folder => OperationsManager.PostOperations(new Operation[] { pocket }, folder))).Value;
         Assert.Contains("G0 X0 Y0 Z0\nG1 X20 Y0 Z0\nG1 X20 Y20 Z0\nG1 X0 Y0 Z0\nM30", nc);
@@ -156,40 +150,29 @@ public class DorririaToolpathTests
     [Fact]
     public void OperationsUpdatedFromTheirToolAndPostedWriteAnNCFileEach()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "DorririaPost" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
-        try
-        {
-            Tool mill = new EndMillFlatTool(0.5, 0, 44, 44, 44, 3, 1, 1.5, "POST MILL");
-            Assert.True(mill.Commit());
-            DrillOperation drill = new DrillOperation { Tool = mill };
-            drill.DrillPoints.Add(new DrillPoint(new Point3D(1.5, 2, 0), -0.25, 0.1));
-            ContourOperation contour = new ContourOperation { Tool = mill };
-            contour.SetChainArray(new[] { Chain(new Point3D(0, 0, 0), new Point3D(2.5, 0, 0)) });
-            Assert.True(drill.Commit() && contour.Commit());
-            mill.Number = 45;
-            Assert.True(mill.Commit());
-            Assert.True(OperationsManager.UpdateAllOperationsFromTool(mill));
+        Tool mill = new EndMillFlatTool(0.5, 0, 44, 44, 44, 3, 1, 1.5, "POST MILL");
+        Assert.True(mill.Commit());
+        DrillOperation drill = new DrillOperation { Tool = mill };
+        drill.DrillPoints.Add(new DrillPoint(new Point3D(1.5, 2, 0), -0.25, 0.1));
+        ContourOperation contour = new ContourOperation { Tool = mill };
+        contour.SetChainArray(new[] { Chain(new Point3D(0, 0, 0), new Point3D(2.5, 0, 0)) });
+        Assert.True(drill.Commit() && contour.Commit());
+        mill.Number = 45;
+        Assert.True(mill.Commit());
+        Assert.True(OperationsManager.UpdateAllOperationsFromTool(mill));
 
-            OperationsManager.SelectOperations(new Operation[] { drill, contour });
-            Assert.Contains(SearchManager.GetOperations(true), o => o.ID == contour.ID);
-            OperationsManager.UnSelectAllOperations();
-            OperationsManager.PostOperations(new Operation[] { drill, contour }, folder);
-            Assert.False(SearchManager.IsAnyOperations(true));
+        OperationsManager.SelectOperations(new Operation[] { drill, contour });
+        Assert.Contains(SearchManager.GetOperations(true), o => o.ID == contour.ID);
+        OperationsManager.UnSelectAllOperations();
+        Dictionary<string, string> posted = Post(folder => OperationsManager.PostOperations(new Operation[] { drill, contour }, folder));
+        Assert.False(SearchManager.IsAnyOperations(true));
 
-            Assert.Equal(2, Directory.GetFiles(folder, "*.NC").Length);
-            string drilling = File.ReadAllText(Path.Combine(folder, "OP" + drill.ID + ".NC"));
-            string contouring = File.ReadAllText(Path.Combine(folder, "OP" + contour.ID + ".NC"));
-            Assert.Contains("T45 M6\nG81 X1.5 Y2 Z-0.25\n", drilling);
-            Assert.Contains("T45 M6\nG0 X0 Y0 Z0\nG1 X2.5 Y0 Z0\n", contouring);
+        Assert.Equal(2, posted.Count);
+        Assert.Contains("T45 M6\nG81 X1.5 Y2 Z-0.25\n", posted["OP" + drill.ID + ".NC"]);
+        Assert.Contains("T45 M6\nG0 X0 Y0 Z0\nG1 X2.5 Y0 Z0\n", posted["OP" + contour.ID + ".NC"]);
 
-            OperationsManager.PostName = "MILL.PST";
-            Assert.Null(OperationsManager.PostName);
-        }
-        finally
-        {
-            Directory.Delete(folder, true);
-        }
+        OperationsManager.PostName = "MILL.PST";
+        Assert.Null(OperationsManager.PostName);
     }
 
     [Fact]
