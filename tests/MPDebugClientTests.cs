@@ -228,7 +228,7 @@ public class MPDebugClientTests : IDisposable
     }
 
     [Fact]
-    public void ASecondRunShowsItsRowsOnANewSelectedTab()
+    public void ASecondRunShowsItsRowsOnANewSelectedTabAndADoubleClickOnTheOlderTabJumps()
     {
         Replay(SampleRun());
         TabControl tabs = (TabControl)form.m_NCFormView.Controls.Find("tabControlFocusedView", true)[0];
@@ -239,10 +239,16 @@ public class MPDebugClientTests : IDisposable
         Assert.Same(tabs.TabPages[0], tabs.SelectedTab);
         Assert.Same(tabs.SelectedTab, shown);
         Assert.Equal(9, ((ListView)shown.Controls[0]).Items.Count);
+
+        tabs.SelectedIndex = 1;
+        ListView older = (ListView)tabs.TabPages[1].Controls[0];
+        older.Items[4].Selected = true;
+        Raise(older, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
+        Assert.Equal("feed 10 0 -1 200", TextOf(form.m_NCIView).SelectedText);
     }
 
     [Fact]
-    public void DoubleClicksOnAnErrorAndAHistoryEntryJumpAndOneOnAnErrorWithNoPostLocationMovesNothing()
+    public void DoubleClicksOnAnErrorAndAHistoryEntryJumpAndOnesWithNoPostLocationMoveNothing()
     {
         Replay(SampleRun());
         RichTextBox errors = TextOf(form.m_ERRFormView);
@@ -258,6 +264,8 @@ public class MPDebugClientTests : IDisposable
         Assert.Equal("    out \"G0 X\" x \" Y\" y \" Z\" z", pst.SelectedText);
         Assert.Equal("rapid 10 10 5", nci.SelectedText);
 
+        form.m_stackView.stack.SelectedIndex = form.m_stackView.stack.Items.Add("post.pst");
+        Raise(form.m_stackView.stack, "OnDoubleClick", EventArgs.Empty);
         errors.Select(errors.Text.IndexOf("no tool"), 0);
         Raise(errors, "OnDoubleClick", EventArgs.Empty);
         Assert.Equal("    out \"G0 X\" x \" Y\" y \" Z\" z", pst.SelectedText);

@@ -39,15 +39,15 @@ namespace MPDebugClient
             else
             {
                 MPDebugClient.Properties.Settings.Default.errViewIsVisible = this.Visible;
-                MPDebugClient.Properties.Settings.Default.ERRWindowLocation = this.Location;
+                MPDebugClient.Properties.Settings.Default.ERRWindowLocation = this.WindowState == FormWindowState.Normal ? this.Location : RestoreBounds.Location;
                 if (this.WindowState == FormWindowState.Normal)
                 {
                     MPDebugClient.Properties.Settings.Default.ERRWindowClientSize = this.Size;
                 }
                 else
                 {
-                    // RestoreBounds keeps the normal size when the window is maximized or
-                    // minimized.
+                    // RestoreBounds keeps the normal place and size when the window is maximized
+                    // or minimized.
                     MPDebugClient.Properties.Settings.Default.ERRWindowClientSize = RestoreBounds.Size;
                 }
                 MPDebugClient.Properties.Settings.Default.Save();
@@ -128,7 +128,7 @@ namespace MPDebugClient
         {
             // An error with text in s2 but no location gets line 1, column 1. Double-clicking that
             // line still finds a PST location.
-            if (query.s2 != "" && query.s1 == "")
+            if (query.s2 != "" && string.IsNullOrEmpty(query.s1))
             {
                 query.s1 = "[PST:1,1]";	// CNC-7984: create path to partial statement trace
             }

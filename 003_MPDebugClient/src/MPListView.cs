@@ -194,9 +194,9 @@ namespace MPDebugClient
             }
 
             Properties.Settings.Default.postListsViewIsVisible = Visible;
-            Properties.Settings.Default.ListWindowLocation = Location;
-            // Size is not the normal size while maximized or minimized, so RestoreBounds is stored
-            // instead.
+            // Location and Size are not the normal ones while maximized or minimized, so
+            // RestoreBounds is stored instead.
+            Properties.Settings.Default.ListWindowLocation = WindowState == FormWindowState.Normal ? Location : RestoreBounds.Location;
             if (WindowState == FormWindowState.Normal)
             {
                 Properties.Settings.Default.ListWindowClientSize = Size;

@@ -75,9 +75,9 @@ namespace MPDebugClient
             else
             {
                 MPDebugClient.Properties.Settings.Default.ncViewIsVisible = this.Visible;
-                MPDebugClient.Properties.Settings.Default.NCWindowLocation = this.Location;
-                // While the window is maximized or minimized, Size is not the normal size.
-                // RestoreBounds holds the normal size, so the next start opens at a usable size.
+                // While the window is maximized or minimized, Location and Size are not the normal
+                // ones. RestoreBounds holds them, so the next start opens at a usable place and size.
+                MPDebugClient.Properties.Settings.Default.NCWindowLocation = this.WindowState == FormWindowState.Normal ? this.Location : RestoreBounds.Location;
                 if (this.WindowState == FormWindowState.Normal)
                 {
                     MPDebugClient.Properties.Settings.Default.NCWindowClientSize = this.Size;
@@ -379,7 +379,9 @@ namespace MPDebugClient
         protected override void editCopyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string strClip = "";
-            foreach (ListViewItem item in listViewNC.SelectedItems)
+            // The rows come from the list of the shown tab, which may be an older one.
+            ListView listView = (ListView)tabControlFocusedView.SelectedTab.GetNextControl(null, true);
+            foreach (ListViewItem item in listView.SelectedItems)
             {
                 string strItem = "";
                 foreach (ListViewItem.ListViewSubItem subsItem in item.SubItems)
@@ -433,14 +435,16 @@ namespace MPDebugClient
         {
             TabPage tabPage = tabControlFocusedView.SelectedTab;
             TabPage tabPage0 = tabControlFocusedView.TabPages[0];
-            if (listViewNC.SelectedItems.Count <= 0)
+            // The clicked row is in the list of the shown tab, which may be an older one.
+            ListView listView = (ListView)tabPage.GetNextControl(null, true);
+            if (listView.SelectedItems.Count <= 0)
             {
                 return;
             }
             int nBeginLine = 1;
             int nBeginCol = 1;
-            string strText = listViewNC.SelectedItems[0].SubItems[4].Text;
-            int nIndex = listViewNC.SelectedItems[0].Index;
+            string strText = listView.SelectedItems[0].SubItems[4].Text;
+            int nIndex = listView.SelectedItems[0].Index;
             // Rows may have an empty location column. The search walks upward to the nearest row
             // that has one, and stops above the first row.
             while (strText.Equals(""))
@@ -451,7 +455,7 @@ namespace MPDebugClient
                 }
                 else
                 {
-                    strText = listViewNC.Items[nIndex].SubItems[4].Text;
+                    strText = listView.Items[nIndex].SubItems[4].Text;
                 }
             }
             if (!strText.Equals(""))
@@ -475,7 +479,7 @@ namespace MPDebugClient
             }
             // Column 2 holds query.s4. Text that is not numeric is ignored, and no NCI jump
             // happens.
-            string strNCI = listViewNC.SelectedItems[0].SubItems[2].Text;
+            string strNCI = listView.SelectedItems[0].SubItems[2].Text;
             if (!strNCI.Equals(""))
             {
                 try

@@ -42,7 +42,7 @@ namespace MPDebugClient
             }
 
             Properties.Settings.Default.stackViewIsVisible = Visible;
-            Properties.Settings.Default.StackWindowLocation = Location;
+            Properties.Settings.Default.StackWindowLocation = WindowState == FormWindowState.Normal ? Location : RestoreBounds.Location;
             if (WindowState == FormWindowState.Normal)
             {
                 Properties.Settings.Default.StackWindowClientSize = Size;
@@ -178,15 +178,19 @@ namespace MPDebugClient
                 // "a[PST:12,1][NCI:40]" gives "12,1".
                 int firstbracket = line.IndexOf(':');
                 int lastbracket = line.IndexOf(']');
+                // An entry with only the file name has no PST pair, and nothing to jump to.
+                if (lastbracket <= firstbracket)
+                    return;
                 string[] linecol = line.Substring(firstbracket + 1, lastbracket - 1 - firstbracket).Split(splitCharsLineCol);
                 // An entry without a comma stops here, so the NCI jump is skipped as well.
                 if (linecol.Length < 2)
                     return;
-                int l = m_ncurrentLine;
-                int c = m_ncurrentColumn;
-                // TryParse writes 0 on failure, replacing the current line or column.
-                Int32.TryParse(linecol[0], out l);
-                Int32.TryParse(linecol[1], out c);
+                int l, c;
+                // A part that is not a number keeps the current line or column.
+                if (!Int32.TryParse(linecol[0], out l))
+                    l = m_ncurrentLine;
+                if (!Int32.TryParse(linecol[1], out c))
+                    c = m_ncurrentColumn;
                 OnMoveFocusPST(l, c);
             }
             // This is reached only when a PST handler exists and a PST pair was parsed.
