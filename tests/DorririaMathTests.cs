@@ -60,6 +60,10 @@ public class DorririaMathTests
         Assert.True(new Line3D(a, b) == new Line3D(a, new Point3D(1, 2, 3.000001)));
         Assert.True(new Line3D(a, b) != new Line3D(b, a));
         Assert.True(new Line2D(new Point2D(0, 0), new Point2D(1, 1)) != new Line2D(new Point2D(1, 1), new Point2D(0, 0)));
+        // Null, or an object of another type, is not equal.
+        Assert.False(new Point2D(1, 1).Equals(null));
+        Assert.False(new Point3D(1, 1, 1).Equals(new Point2D(1, 1)));
+        Assert.False(new Line3D(a, b).Equals(null));
     }
 
     [Fact]

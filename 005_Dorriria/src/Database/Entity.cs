@@ -121,8 +121,7 @@ namespace Dorriria.Database
                 return -1;
             }
 
-            // This returns the slot field, not m_ID, for a valid ToolID entity.
-            return this.m_SlotID;
+            return this.m_ID;
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Dorriria.Database
         /// </summary>
         internal Tool(int ID) : this()
         {
-            this.m_SlotID = ID;
+            this.m_ID = ID;
             Retrieve();
         }
 
@@ -77,7 +77,7 @@ namespace Dorriria.Database
         public override unsafe bool Commit()
         {
             tool_ent tl = new tool_ent();
-            tl.slot = this.m_SlotID > 0 ? this.m_SlotID : 0;
+            tl.slot = this.m_ID > 0 ? this.m_ID : 0;
             tl.type = (int)Kind;
             tl.number = Number;
             tl.length_offset = LengthOffset;
@@ -91,7 +91,7 @@ namespace Dorriria.Database
             int slot = NativeMethods.tl_write(&tl);
             if (slot == 0)
                 return false;
-            this.m_SlotID = slot;
+            this.m_ID = slot;
             this.m_Valid = true;
             return true;
         }
@@ -99,13 +99,13 @@ namespace Dorriria.Database
         public override unsafe bool Validate()
         {
             tool_ent tl;
-            this.m_Valid = NativeMethods.tl_read(this.m_SlotID, &tl) != 0;
+            this.m_Valid = NativeMethods.tl_read(this.m_ID, &tl) != 0;
             return this.m_Valid;
         }
 
         public override bool Delete()
         {
-            if (NativeMethods.tl_delete(this.m_SlotID) == 0)
+            if (NativeMethods.tl_delete(this.m_ID) == 0)
                 return false;
             DatabaseReinitialize();
             return true;
@@ -114,7 +114,7 @@ namespace Dorriria.Database
         public override unsafe bool Retrieve()
         {
             tool_ent tl;
-            if (NativeMethods.tl_read(this.m_SlotID, &tl) == 0)
+            if (NativeMethods.tl_read(this.m_ID, &tl) == 0)
             {
                 this.m_Valid = false;
                 return false;
@@ -144,7 +144,7 @@ namespace Dorriria.Database
         /// </summary>
         public bool EditTool()
         {
-            return NativeMethods.tl_edit_dlg(this.m_SlotID) != 0 && Retrieve();
+            return NativeMethods.tl_edit_dlg(this.m_ID) != 0 && Retrieve();
         }
     }
 }

@@ -96,8 +96,8 @@ namespace Dorriria.Math {
 		/// <returns>True if the instances represent the same point, otherwise False</returns>
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public override bool Equals(object obj) {
-			// The cast throws if obj is null or not a Point2D, rather than returning false.
-			return Equals(this, (Point2D)obj);
+			// A null argument or one that is not a Point2D is not equal.
+			return obj is Point2D && Equals(this, (Point2D)obj);
 		}
 
 		/// <summary>

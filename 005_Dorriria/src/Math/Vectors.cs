@@ -146,8 +146,8 @@ namespace Dorriria.Math
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Equals(object obj)
         {
-            // The cast throws when obj is null or not a Point3D; it does not return false.
-            return Point3D.Equals(this, (Point3D)obj);
+            // A null argument or one that is not a Point3D is not equal.
+            return obj is Point3D && Point3D.Equals(this, (Point3D)obj);
         }
 
         /// <summary>
@@ -241,8 +241,8 @@ namespace Dorriria.Math
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Equals(object obj)
         {
-            // The cast throws when obj is null or not a Line3D; it does not return false.
-            return Line3D.Equals(this, (Line3D)obj);
+            // A null argument or one that is not a Line3D is not equal.
+            return obj is Line3D && Line3D.Equals(this, (Line3D)obj);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace Dorriria.Math
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public override bool Equals(object obj)
 		{
-			return Arc2D.Equals(this, (Arc2D)obj);
+			return obj is Arc2D && Arc2D.Equals(this, (Arc2D)obj);
 		}
 
     /// <summary>
@@ -100,7 +100,7 @@ namespace Dorriria.Math
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public override bool Equals(object obj)
 		{
-			return Line2D.Equals(this, (Line2D)obj);
+			return obj is Line2D && Line2D.Equals(this, (Line2D)obj);
 		}
 
     /// <summary>

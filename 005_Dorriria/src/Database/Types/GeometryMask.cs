@@ -114,9 +114,8 @@ namespace Dorriria.Database.Types
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Equals(object obj)
         {
-            // The unboxing cast throws InvalidCastException when obj is of another type and
-            // NullReferenceException when obj is null. It does not return false in either case.
-            return GeometryMask.Equals(this, (GeometryMask)obj);
+            // A null or foreign-typed argument is not equal.
+            return obj is GeometryMask && GeometryMask.Equals(this, (GeometryMask)obj);
         }
 
         /// <summary>

@@ -79,9 +79,8 @@ namespace Dorriria.Database.Types
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Equals(object obj)
         {
-            // As with GeometryMask, a null or foreign-typed argument throws instead of returning
-            // false.
-            return SelectionMask.Equals(this, (SelectionMask)obj);
+            // As with GeometryMask, a null or foreign-typed argument is not equal.
+            return obj is SelectionMask && SelectionMask.Equals(this, (SelectionMask)obj);
         }
 
         /// <summary>
