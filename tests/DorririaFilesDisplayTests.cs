@@ -197,7 +197,7 @@ public class DorririaFilesDisplayTests : IDisposable
         Assert.Equal("42", value);
         value = "abc";
         Assert.True(ExcelFileManager.Read("C1", ref value));
-        Assert.Equal("poc", value);
+        Assert.Equal("pocket", value);
         ExcelFileManager.CloseFile();
     }
 
@@ -245,7 +245,7 @@ public class DorririaFilesDisplayTests : IDisposable
     /// may still be open). Returns the box's title, or null when the box had no such button (it
     /// is then closed after ten seconds).
     /// </summary>
-    private static string Answer(string answer, Action show)
+    internal static string Answer(string answer, Action show)
     {
         string title = null;
         int ticks = 0;

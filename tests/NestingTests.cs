@@ -65,8 +65,7 @@ public class NestingTests
         Assert.True(file.Commit(copy));
 
         string text = File.ReadAllText(copy);
-        Assert.Contains("[PARAMETERS]\nGAP=0.5\nROTATE=FALSE\nCOLOR=red\n[SHEET1]", text.Replace("\r", ""));
-        Assert.DoesNotContain("no equals sign", text);
+        Assert.Contains("[PARAMETERS]\nGAP=0.5\nROTATE=FALSE\nCOLOR=red\nno equals sign\n[SHEET1]", text.Replace("\r", ""));
         NestingFile back = new NestingFile(copy);
         Assert.Equal(0.5, back.Params.Gap.Data);
         Assert.False(back.Params.Rotate.Data);
@@ -93,8 +92,10 @@ public class NestingTests
         Assert.StartsWith("[PARAMETERS]\nGAP=0\nROTATE=FALSE\n[SHEET0]\n", File.ReadAllText(missing).Replace("\r", ""));
         Assert.Equal(1, sheet.SectionNumber);
 
-        // The number after [SHEET goes through Convert.ToInt32, whose FormatException is not caught.
-        Assert.Throws<FormatException>(() => new NestingFile(WriteFile("[SHEETX]\nWIDTH=1\n")));
+        // A value that is not a number is reported in a dialog, and the file keeps its path.
+        string wide = WriteFile("[PARAMETERS]\nGAP=wide\n");
+        Assert.Equal("Error: Nesting File I/O Error", DorririaFilesDisplayTests.Answer("OK", () => file = new NestingFile(wide)));
+        Assert.Equal(wide, file.FilePath);
     }
 
     [Fact]

@@ -88,7 +88,7 @@ namespace Dorriria.Nesting
         Buf = NestingReader.ReadLine();
       }
       
-      // The reader is closed here only when reading finishes without an exception.
+      // When reading stops with an exception, the constructor closes the reader.
       NestingReader.Close();
       return true;
 
@@ -174,6 +174,23 @@ namespace Dorriria.Nesting
           Msg.AppendFormat(Format, e4.GetType().ToString(), e4.Message);
           DialogManager.Error(Msg.ToString(), Caption);
         }
+				catch (UnauthorizedAccessException ex)
+        {
+          Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
+          DialogManager.Error(Msg.ToString(), Caption);
+        }
+				catch (FormatException ex)
+        {
+          Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
+          DialogManager.Error(Msg.ToString(), Caption);
+        }
+				finally
+        {
+          if (NestingReader != null)
+          {
+            NestingReader.Close();
+          }
+        }
       }
     } // End of NestingFile() constructor
 
@@ -248,42 +265,48 @@ namespace Dorriria.Nesting
         return false;
       }
 
-      // Write order is parameters, sheets, parts, a blank line, then excess text. Text read from
-      // before the first section therefore ends up at the end of the saved file.
-      Params.Commit(NestingWriter);
+      // The writer is closed even when writing fails, and the error then propagates.
+      try
+      {
+        // Write order is parameters, sheets, parts, a blank line, then excess text. Text read from
+        // before the first section therefore ends up at the end of the saved file.
+        Params.Commit(NestingWriter);
 
-			// A lone sheet is written with section number 0. The number is restored afterwards, so
-			// the sheet in memory keeps its own.
-			if (Sheets.Count == 1)
-      {
-				TmpSheet = (NestingSheet)Sheets[0];
-				i = TmpSheet.SectionNumber;
-				TmpSheet.SectionNumber = 0;
-        TmpSheet.Commit(NestingWriter);
-				TmpSheet.SectionNumber = i;
-      }
-      else
-      {
-				foreach (NestingSheet CurrentSheet in Sheets)
+				// A lone sheet is written with section number 0. The number is restored afterwards, so
+				// the sheet in memory keeps its own.
+				if (Sheets.Count == 1)
         {
-          CurrentSheet.Commit(NestingWriter);
+					TmpSheet = (NestingSheet)Sheets[0];
+					i = TmpSheet.SectionNumber;
+					TmpSheet.SectionNumber = 0;
+          TmpSheet.Commit(NestingWriter);
+					TmpSheet.SectionNumber = i;
+        }
+        else
+        {
+					foreach (NestingSheet CurrentSheet in Sheets)
+          {
+            CurrentSheet.Commit(NestingWriter);
+          }
+        }
+
+				foreach (NestingPart CurrentPart in Parts)
+        {
+          CurrentPart.Commit(NestingWriter);
+        }
+
+        /* Puts a blank line where the excess strings go */
+        NestingWriter.WriteLine();
+
+        foreach (string CurrentExcessString in ExcessStrings)
+        {
+          NestingWriter.WriteLine(CurrentExcessString);
         }
       }
-
-			foreach (NestingPart CurrentPart in Parts)
+      finally
       {
-        CurrentPart.Commit(NestingWriter);
+        NestingWriter.Close();
       }
-
-      /* Puts a blank line where the excess strings go */
-      NestingWriter.WriteLine();
-
-      foreach (string CurrentExcessString in ExcessStrings)
-      {
-        NestingWriter.WriteLine(CurrentExcessString);
-      }
-
-      NestingWriter.Close();
       return true;
     }
 

@@ -78,8 +78,9 @@ namespace Dorriria.Support
     }
 
     /// <summary>
-    /// The native copy of the incoming Value is the buffer the cell text is read into. On success
-    /// Value is rebuilt from that buffer; on failure Value is left as it was passed.
+    /// The cell text is read into a native copy of the incoming Value, padded to the longest text
+    /// a cell holds (32767 characters). On success Value is rebuilt from that buffer; on failure
+    /// Value is left as it was passed.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
 		public static unsafe bool Read(String CellName, ref String Value)
@@ -88,7 +89,7 @@ namespace Dorriria.Support
 			sbyte* Ch2;
       bool Result;
 
-			Ch = ConversionUtil.ToChar(Value);
+			Ch = ConversionUtil.ToChar(Value.PadRight(32767));
 			Ch2 = ConversionUtil.ToChar(CellName);
 			Result = readExcelString(Ch2, Ch);
 

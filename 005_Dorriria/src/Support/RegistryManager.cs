@@ -92,6 +92,12 @@ namespace Dorriria.Support
 			if (RegMCKey != null)
 			{
 				Result = RegMCKey.GetValue("LastInstalledVersion", "Dorriria not installed");
+				RegMCKey.Close();
+			}
+
+			if (RegCNCKey != null)
+			{
+				RegCNCKey.Close();
 			}
 
       RetVal = Result as String;

@@ -117,9 +117,13 @@ namespace Dorriria.Nesting.Types
                 bool bParameterFound = false;
                 Entry = Stream.ReadLine();
                 Separator = Entry.Split(TheChars,2);
-                // A line with no '=' is skipped and is not kept in AdditionalStrings.
+                // A line with no '=' is kept in AdditionalStrings, and a blank line is skipped.
                 if (Entry.Equals(Separator[0]))
                 {
+                    if (Entry.Length > 0)
+                    {
+                        AdditionalStrings.Add(Entry);
+                    }
                     continue;
                 }
 
