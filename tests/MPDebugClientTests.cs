@@ -119,6 +119,7 @@ public class MPDebugClientTests : IDisposable
         ((TabControl)strings.Parent.Parent).SelectedTab = (TabPage)strings.Parent;
         Application.DoEvents();
 
+        Assert.Equal(1, MessageBoxesDuring(() => Click("findAgainToolStripMenuItem")));
         Assert.Equal(0, MessageBoxesDuring(() => FindInLists("sav")));
         Assert.Equal(0, strings.SelectedIndices[0]);
         Assert.Equal(0, MessageBoxesDuring(() => Click("findAgainToolStripMenuItem")));

@@ -98,9 +98,9 @@ namespace MPDebugClient
         {
 			bool found = false;
             m_strFindLast = strFind;
-			// An empty list, or a search that has passed the last item, is reported as not found
-			// without searching.
-			if ( m_nFindLastIndex < m_listView.Items.Count ) {
+			// Find Next before any Find, an empty list, or a search that has passed the last item,
+			// is reported as not found without searching.
+			if ( m_listView != null && m_nFindLastIndex < m_listView.Items.Count ) {
 				// Finds the first item whose text or subitem text starts with strFind, searching
 				// from m_nFindLastIndex onward with no wrap, so once the last match is passed Find
 				// Next reports not found.
