@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using VelsaTo.QualityControl.UpdateManager;
+using CNCResourceReader;
 using Xunit;
 
 public class ResourceReaderTests

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using VelsaTo.QualityControl.UpdateManager;
+using CNCResourceReader;
 
 namespace MPDebugClient
 {

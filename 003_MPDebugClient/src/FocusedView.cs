@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DebugInterface;
-using VelsaTo.QualityControl.UpdateManager;
+using CNCResourceReader;
 
 namespace MPDebugClient
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DebugInterface;
-using VelsaTo.QualityControl.UpdateManager;
+using CNCResourceReader;
 
 namespace MPDebugClient
 {

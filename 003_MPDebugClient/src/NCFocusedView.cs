@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DebugInterface;
 using System.Drawing;
-using VelsaTo.QualityControl.UpdateManager;
+using CNCResourceReader;
 
 namespace MPDebugClient
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using VelsaTo.QualityControl.UpdateManager;
+using CNCResourceReader;
 using DebugInterface;
 
 namespace MPDebugClient
