@@ -144,7 +144,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FireStarted");
             else
                 eventHandler.FireStarted(targets);
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         /// <summary>
         /// Unlike most events, this returns the handler's own result rather than a plain true.
@@ -155,7 +155,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FirePulse"); 
             else
                 return eventHandler.FirePulse();
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         public bool FireIsInitialized()
         {
@@ -163,7 +163,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FireIsInitialized");
             else
                 return eventHandler.FireIsInitialized();
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         public bool FireTerminated(Int32 finishCode)
         {
@@ -171,7 +171,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FireTerminated");
             else
                 eventHandler.FireTerminated(finishCode);
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         public bool FireSuspended(Int32 nCode)
         {
@@ -179,7 +179,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FireSuspended");
             else
                 eventHandler.FireSuspended(nCode);
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         public bool FireResumed(bool stepping, bool isNCI)
         {
@@ -187,7 +187,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FireResumed");
             else
                 eventHandler.FireResumed(stepping, isNCI);
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         public bool FireInitialization(List<String> targets)
         {
@@ -195,7 +195,7 @@ namespace DebugInterface
                 System.Console.WriteLine("FireInitialization");
             else
                 eventHandler.FireInitialization(targets);
-            return eventHandler != null ? true : false;
+            return eventHandler != null;
         }
         public ClientInterface()
         {
@@ -224,8 +224,8 @@ namespace DebugInterface
             channelProperties["port"] = 12300;
             // Accepts connections from the local machine only.
             channelProperties["rejectRemoteRequests"] = true;
-            TcpChannel c = new TcpChannel(channelProperties, null, null);
-            ChannelServices.RegisterChannel(c, false);
+            TcpChannel channel = new TcpChannel(channelProperties, null, null);
+            ChannelServices.RegisterChannel(channel, false);
 
             // The type string must match this assembly's name, or Type.GetType returns null.
             System.Runtime.Remoting.RemotingConfiguration.RegisterWellKnownServiceType(
@@ -238,10 +238,8 @@ namespace DebugInterface
 
             // GetObject only builds a proxy. The server at port 12301 is first contacted on the
             // proxy's first call.
-            ServerInterface s = (ServerInterface)Activator.GetObject(typeof(ServerInterface),
+            return (ServerInterface)Activator.GetObject(typeof(ServerInterface),
                 "tcp://localhost:12301/MPDebugServer");
-
-            return s;
         }
 
         /// <summary>
