@@ -26,8 +26,7 @@ namespace Dorriria.Support
       Result = openExcel(Ch, Visible);
       ConversionUtil.FreeNativeString(Ch);
 
-			bool retval_ = Result;
-			return retval_;
+			return Result;
     }
 
     public static void CloseFile()
@@ -67,14 +66,14 @@ namespace Dorriria.Support
     /// </summary>
     public static unsafe void Write(String CellName, String Value)
     {
-			sbyte* Ch1;
-			sbyte* Ch2;
+			sbyte* NativeCellName;
+			sbyte* NativeValue;
 
-			Ch1 = ConversionUtil.ToChar(CellName);
-			Ch2 = ConversionUtil.ToChar(Value);
-			writeExcelString(Ch1, Ch2);
-			ConversionUtil.FreeNativeString(Ch1);
-			ConversionUtil.FreeNativeString(Ch2);
+			NativeCellName = ConversionUtil.ToChar(CellName);
+			NativeValue = ConversionUtil.ToChar(Value);
+			writeExcelString(NativeCellName, NativeValue);
+			ConversionUtil.FreeNativeString(NativeCellName);
+			ConversionUtil.FreeNativeString(NativeValue);
     }
 
     /// <summary>
@@ -85,23 +84,22 @@ namespace Dorriria.Support
     [return: MarshalAs(UnmanagedType.U1)]
 		public static unsafe bool Read(String CellName, ref String Value)
     {
-			sbyte* Ch;
-			sbyte* Ch2;
+			sbyte* NativeValue;
+			sbyte* NativeCellName;
       bool Result;
 
-			Ch = ConversionUtil.ToChar(Value.PadRight(32767));
-			Ch2 = ConversionUtil.ToChar(CellName);
-			Result = readExcelString(Ch2, Ch);
+			NativeValue = ConversionUtil.ToChar(Value.PadRight(32767));
+			NativeCellName = ConversionUtil.ToChar(CellName);
+			Result = readExcelString(NativeCellName, NativeValue);
 
       if (Result)
       {
-        Value = new String(Ch);
+        Value = new String(NativeValue);
       }
 
-			ConversionUtil.FreeNativeString(Ch);
-			ConversionUtil.FreeNativeString(Ch2);
-			bool retval_ = Result;
-			return retval_;
+			ConversionUtil.FreeNativeString(NativeValue);
+			ConversionUtil.FreeNativeString(NativeCellName);
+			return Result;
     }
 
   } // End of ExcelFileManager Class

@@ -75,11 +75,11 @@ namespace Dorriria.Support
 			// This stays -1 when no node is found, and the name constructor turns that into an
 			// exception.
 			int result = -1;
-			_op_group* op_group = GroupManager.GetGroupNode(GroupNameToMatch);
-			if (op_group != null)
+			_op_group* Node = GroupManager.GetGroupNode(GroupNameToMatch);
+			if (Node != null)
 			{
-				// The first int of the node is read as the group ID.
-				result = *(int*)op_group;
+				// The node's group number is the group ID.
+				result = Node->group_num;
 			}
 			return result;
       }

@@ -67,42 +67,36 @@ namespace Dorriria.Support
 		/// </summary>
 		public static String LastInstalledVersion()
 		{
-			RegistryKey RegSW1 = null;
-			RegistryKey RegCNCKey = null;
-			RegistryKey RegMCKey = null;
+			RegistryKey MachineKey = null;
+			RegistryKey SoftwareKey = null;
+			RegistryKey CompanyKey = null;
 			object			Result = null;
-			String      RetVal;
 
-			RegSW1 = null;
-			RegCNCKey = null;
-			RegMCKey = null;
 			Result = "Dorriria not installed";
 
-			RegSW1 = Registry.LocalMachine;
-			if (RegSW1 != null)
+			MachineKey = Registry.LocalMachine;
+			if (MachineKey != null)
 			{
-				RegCNCKey = RegSW1.OpenSubKey("Software");
+				SoftwareKey = MachineKey.OpenSubKey("Software");
 			}
 
-			if (RegCNCKey != null)
+			if (SoftwareKey != null)
 			{
-				RegMCKey = RegCNCKey.OpenSubKey("CNC Software, Inc.");
+				CompanyKey = SoftwareKey.OpenSubKey("CNC Software, Inc.");
 			}
 
-			if (RegMCKey != null)
+			if (CompanyKey != null)
 			{
-				Result = RegMCKey.GetValue("LastInstalledVersion", "Dorriria not installed");
-				RegMCKey.Close();
+				Result = CompanyKey.GetValue("LastInstalledVersion", "Dorriria not installed");
+				CompanyKey.Close();
 			}
 
-			if (RegCNCKey != null)
+			if (SoftwareKey != null)
 			{
-				RegCNCKey.Close();
+				SoftwareKey.Close();
 			}
 
-      RetVal = Result as String;
-
-			return RetVal;
+			return Result as String;
 		}
 
     public static void ReloadConfigurationFile()

@@ -166,11 +166,9 @@ namespace Dorriria.Support
       /// <returns>An array of toolpath tools that is present in the database (and matches the filter settings).  Returns an empty array if no toolpath tools are found.</returns>
       public static Dorriria.Database.Tool[] GetTools(int MachineGroupID)
       {
-         Dorriria.Database.Tool[] foundTools;
          ToolType TlType = ToolType.Undefined;
          // ToolType.Undefined is the value passed when no tool type filter is given.
-         foundTools = GetTools(TlType, MachineGroupID);
-         return foundTools;
+         return GetTools(TlType, MachineGroupID);
       }
 
       /// <summary>
@@ -182,9 +180,7 @@ namespace Dorriria.Support
       {
          // -1 is the machine group ID passed when no machine group is given.
          int MachineGroupID = -1;
-         Dorriria.Database.Tool[] foundTools;
-         foundTools = GetTools(TlType, MachineGroupID);
-         return foundTools;
+         return GetTools(TlType, MachineGroupID);
       }
 
       /// <summary>
@@ -195,10 +191,8 @@ namespace Dorriria.Support
       {
          ToolType TlType = ToolType.Undefined;
          int MachineGroupID = -1;
-         Dorriria.Database.Tool[] foundTools;
          // Both tool defaults apply together: the Undefined type and machine group -1.
-         foundTools = GetTools(TlType, MachineGroupID);
-         return foundTools;
+         return GetTools(TlType, MachineGroupID);
       }
 
 
@@ -212,11 +206,9 @@ namespace Dorriria.Support
          OperationType OpType = OperationType.Undefined;
          int GroupID = -1;
          Tool ToolUsed = null;
-         Operation[] foundOps;
          // Undefined type, group -1 and a null tool are passed for the criteria the caller did not
          // give. Only OnlySelectedOperations comes from the caller.
-         foundOps = GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
-         return foundOps;
+         return GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
       }
 
       /// <summary>
@@ -229,11 +221,9 @@ namespace Dorriria.Support
          OperationType OpType = OperationType.Undefined;
          int GroupID = -1;
          bool OnlySelectedOperations = false;
-         Operation[] foundOps;
          // ToolUsed is forwarded as given, so passing null here makes the same call as
          // GetOperations().
-         foundOps = GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
-         return foundOps;
+         return GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
       }
 
       /// <summary>
@@ -246,10 +236,8 @@ namespace Dorriria.Support
          OperationType OpType = OperationType.Undefined;
          bool OnlySelectedOperations = false;
          Tool ToolUsed = null;
-         Operation[] foundOps;
          // Passing -1 as GroupID here makes the same call as GetOperations().
-         foundOps = GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
-         return foundOps;
+         return GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
       }
 
       /// <summary>
@@ -262,9 +250,7 @@ namespace Dorriria.Support
          int GroupID = -1;
          bool OnlySelectedOperations = false;
          Tool ToolUsed = null;
-         Operation[] foundOps;
-         foundOps = GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
-         return foundOps;
+         return GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
       }
 
       /// <summary>
@@ -277,10 +263,8 @@ namespace Dorriria.Support
          int GroupID = -1;
          bool OnlySelectedOperations = false;
          Tool ToolUsed = null;
-         Operation[] foundOps;
          // Among these overloads, only GetOperations(bool) passes true for OnlySelectedOperations.
-         foundOps = GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
-         return foundOps;
+         return GetOperations(OpType, GroupID, OnlySelectedOperations, ToolUsed);
       }
 
 
@@ -292,8 +276,7 @@ namespace Dorriria.Support
       public static Group[] GetGroups(ProductType Product)
       {
          // The product is the only criterion here, and name and parent go through as null.
-         Group[] foundGroups = GetGroups(null, null, Product);
-         return foundGroups;
+         return GetGroups(null, null, Product);
       }
 
       /// <summary>
@@ -305,8 +288,7 @@ namespace Dorriria.Support
       {
          // ProductType.ErrorType is passed as the product whenever the caller gives none. Null is
          // passed for an omitted name or parent.
-         Group[] foundGroups = GetGroups(null, Parent, ProductType.ErrorType);
-         return foundGroups;
+         return GetGroups(null, Parent, ProductType.ErrorType);
       }
 
       /// <summary>
@@ -317,8 +299,7 @@ namespace Dorriria.Support
       public static Group[] GetGroups(string GroupName)
       {
          // Passing a null GroupName here makes the same call as GetGroups().
-         Group[] foundGroups = GetGroups(GroupName, null, ProductType.ErrorType);
-         return foundGroups;
+         return GetGroups(GroupName, null, ProductType.ErrorType);
       }
 
       /// <summary>
@@ -327,8 +308,7 @@ namespace Dorriria.Support
       /// <returns>An array of objects matching the filter.</returns>
       public static Group[] GetGroups()
       {
-         Group[] foundGroups = GetGroups(null, null, ProductType.ErrorType);
-         return foundGroups;
+         return GetGroups(null, null, ProductType.ErrorType);
       }
 
 
@@ -351,9 +331,8 @@ namespace Dorriria.Support
       /// <returns>An array of objects matching the filter.Returns an empty array if no views are found.</returns>
       public static MCView GetSystemView(Dorriria.IO.Types.GraphicsViewType id)
       {
-         MCView[] Views = null;
-         // The view type is narrowed to short and used as the view ID filter.
-         Views = GetViews((short)id);
+                  // The view type is narrowed to short and used as the view ID filter.
+         MCView[] Views = GetViews((short)id);
          if (Views.Length < 1)
          {
             // The error box is modal, so execution waits here until the user closes it.

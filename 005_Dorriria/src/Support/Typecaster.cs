@@ -13,10 +13,8 @@ namespace Dorriria.Support
 
         public unsafe static Dorriria.Database.MCView ViewCaster(view_ent* ViewEnt)
         {
-            Dorriria.Database.MCView NewView = null;
-            NewView = null;
-            // Only the leading short of the native view is read and passed to MCView.
-            NewView = new Dorriria.Database.MCView(*((short*)ViewEnt));
+            // Only the native view's number is read and passed to MCView.
+            Dorriria.Database.MCView NewView = new Dorriria.Database.MCView(ViewEnt->view_n);
             // Callers get null rather than a view that failed Validate.
             if (!NewView.Validate())
                 NewView = null;

@@ -26,7 +26,7 @@ namespace Dorriria.Surfaces
     [return: MarshalAs(UnmanagedType.U1)]
 		internal sealed override unsafe bool Commit(NativeEntity* Ent)
     {
-      if ((!m_Valid || !GetEntity(Ent)))
+      if (!m_Valid || !GetEntity(Ent))
       {
         throw new IDNotFoundException();
       }
