@@ -110,13 +110,8 @@ namespace Dorriria.Math {
 		public static bool Equals(Point2D Point1, Point2D Point2) {
 			// The comparison is within SettingsManager.SystemTolerance on each axis separately, so
 			// it is not transitive: A may equal B and B equal C while A differs from C.
-			if ((System.Math.Abs(Point1.X - Point2.X) < SettingsManager.SystemTolerance) &&
-				(System.Math.Abs(Point1.Y - Point2.Y) < SettingsManager.SystemTolerance)) {
-				return (true);
-			}
-			else {
-				return (false);
-			}
+			return (System.Math.Abs(Point1.X - Point2.X) < SettingsManager.SystemTolerance) &&
+				(System.Math.Abs(Point1.Y - Point2.Y) < SettingsManager.SystemTolerance);
 
 		}
 

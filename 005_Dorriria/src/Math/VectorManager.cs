@@ -23,8 +23,7 @@ namespace Dorriria.Math
         public static Point3D Add(Point3D Point1, Point3D Point2)
         {
             // Builds a new point, so neither argument is modified.
-            Point3D tempPoint = new Point3D(Point1.x + Point2.x, Point1.y + Point2.y, Point1.z + Point2.z);
-            return tempPoint;
+            return new Point3D(Point1.x + Point2.x, Point1.y + Point2.y, Point1.z + Point2.z);
         }
 
         /// <summary>
@@ -35,8 +34,7 @@ namespace Dorriria.Math
         /// <returns>The addition of the two given vectors.</returns>
         public static Point2D Add(Point2D Point1, Point2D Point2)
         {
-            Point2D tempPoint = new Point2D(Point1.X + Point2.X, Point1.Y + Point2.Y);
-            return tempPoint;
+            return new Point2D(Point1.X + Point2.X, Point1.Y + Point2.Y);
         }
 
         /// <summary>
@@ -50,8 +48,7 @@ namespace Dorriria.Math
         {
             // Order matters: Subtract(A, B) gives the vector from B to A. For example (5,2,0)
             // minus (1,1,0) is (4,1,0).
-            Point3D tempPoint = new Point3D(Point1.x - Point2.x, Point1.y - Point2.y, Point1.z - Point2.z);
-            return tempPoint;
+            return new Point3D(Point1.x - Point2.x, Point1.y - Point2.y, Point1.z - Point2.z);
         }
 
         /// <summary>
@@ -63,8 +60,7 @@ namespace Dorriria.Math
         /// <returns>The difference between the two given vectors.</returns>
         public static Point2D Subtract(Point2D Point1, Point2D Point2)
         {
-            Point2D tempPoint = new Point2D(Point1.X - Point2.X, Point1.Y - Point2.Y);
-            return tempPoint;
+            return new Point2D(Point1.X - Point2.X, Point1.Y - Point2.Y);
         }
 
         /// <summary>
@@ -78,8 +74,7 @@ namespace Dorriria.Math
         public static Point3D LinearCombination(Point3D Point1, double ScalePoint1, Point3D Point2, double ScalePoint2)
         {
             // With both scales at 0.5 this gives the midpoint of the two points.
-            Point3D tempPoint = new Point3D((ScalePoint1 * Point1.x) + (ScalePoint2 * Point2.x), (ScalePoint1 * Point1.y) + (ScalePoint2 * Point2.y), (ScalePoint1 * Point1.z) + (ScalePoint2 * Point2.z));
-            return tempPoint;
+            return new Point3D((ScalePoint1 * Point1.x) + (ScalePoint2 * Point2.x), (ScalePoint1 * Point1.y) + (ScalePoint2 * Point2.y), (ScalePoint1 * Point1.z) + (ScalePoint2 * Point2.z));
         }
 
         /// <summary>
@@ -92,8 +87,7 @@ namespace Dorriria.Math
         /// <returns>The scaled addition of the two vectors.</returns>
         public static Point2D LinearCombination(Point2D Point1, double ScalePoint1, Point2D Point2, double ScalePoint2)
         {
-            Point2D tempPoint = new Point2D((ScalePoint1 * Point1.X) + (ScalePoint2 * Point2.X), (ScalePoint1 * Point1.Y) + (ScalePoint2 * Point2.Y));
-            return tempPoint;
+            return new Point2D((ScalePoint1 * Point1.X) + (ScalePoint2 * Point2.X), (ScalePoint1 * Point1.Y) + (ScalePoint2 * Point2.Y));
         }
 
         /// <summary>
@@ -105,8 +99,7 @@ namespace Dorriria.Math
         public static Point3D Scale(Point3D Point, double ScaleValue)
         {            
             // A negative scale reverses the direction and a scale of 0 gives the zero vector.
-            Point3D tempPoint = new Point3D(ScaleValue * Point.x, ScaleValue * Point.y, ScaleValue * Point.z);
-            return tempPoint;            
+            return new Point3D(ScaleValue * Point.x, ScaleValue * Point.y, ScaleValue * Point.z);
         }
 
         /// <summary>
@@ -117,8 +110,7 @@ namespace Dorriria.Math
         /// <returns>The scaled vector.</returns>
         public static Point2D Scale(Point2D Point, double ScaleValue)
         {
-            Point2D tempPoint = new Point2D(ScaleValue * Point.X, ScaleValue * Point.Y);
-            return tempPoint;
+            return new Point2D(ScaleValue * Point.X, ScaleValue * Point.Y);
         }
 
         /// <summary>
@@ -136,8 +128,7 @@ namespace Dorriria.Math
             double vectorLength = VectorManager.Length(Point);
             if (vectorLength != 0)
             {
-                Point3D tempPoint = new Point3D(Point.x / vectorLength, Point.y / vectorLength, Point.z / vectorLength);
-                return tempPoint;
+                return new Point3D(Point.x / vectorLength, Point.y / vectorLength, Point.z / vectorLength);
             }
 
             // A zero vector has no direction, so it is returned as given rather than divided by
@@ -158,8 +149,7 @@ namespace Dorriria.Math
             double vectorLength = VectorManager.Length(Point);
             if (vectorLength != 0)
             {
-                Point2D tempPoint = new Point2D(Point.X / vectorLength, Point.Y / vectorLength);
-                return tempPoint;                
+                return new Point2D(Point.X / vectorLength, Point.Y / vectorLength);
             }
 
             // A zero vector has no direction, so it is returned as given rather than divided by
@@ -223,14 +213,12 @@ namespace Dorriria.Math
         public static Point2D Rotate(Point2D Point, Point2D AnchorPoint, double Cosine, double Sine)
         {
             Point2D returnPoint;
-            Point2D tempPoint;
             Point2D subtractPoint;
             subtractPoint = VectorManager.Subtract(Point,AnchorPoint);
             // This is the standard 2D rotation matrix applied to the offset from the anchor. A
             // positive sine turns counterclockwise. For example, cos 0 and sin 1 map the offset
             // (1,0) to (0,1).
-            tempPoint = new Point2D(Cosine * subtractPoint.X - Sine * subtractPoint.Y, Sine * subtractPoint.X + Cosine * subtractPoint.Y);
-            returnPoint = tempPoint;
+            returnPoint = new Point2D(Cosine * subtractPoint.X - Sine * subtractPoint.Y, Sine * subtractPoint.X + Cosine * subtractPoint.Y);
             // Adding the anchor back places the rotated offset relative to the center of rotation.
             returnPoint = VectorManager.Add(AnchorPoint, returnPoint);
             return returnPoint;
@@ -246,8 +234,7 @@ namespace Dorriria.Math
         {
             // Positive when Point2 lies counterclockwise of Point1, negative when clockwise, and
             // zero when they are parallel. For example, (1,0) x (0,1) gives 1.
-            double crossproduct = Point1.X * Point2.Y - Point1.Y * Point2.X;
-            return crossproduct;
+            return Point1.X * Point2.Y - Point1.Y * Point2.X;
         }
 
         /// <summary>
@@ -258,8 +245,7 @@ namespace Dorriria.Math
         /// <returns>The dot product.</returns>
         public static double Dot(Point3D Point1, Point3D Point2)
         {
-            double DotProduct = Point1.x * Point2.x + Point1.y * Point2.y + Point1.z * Point2.z;
-            return DotProduct;
+            return Point1.x * Point2.x + Point1.y * Point2.y + Point1.z * Point2.z;
         }
 
         /// <summary>
@@ -270,8 +256,7 @@ namespace Dorriria.Math
         /// <returns>The dot product.</returns>
         public static double Dot(Point2D Point1, Point2D Point2)
         {
-            double DotProduct = Point1.X * Point2.X + Point1.Y * Point2.Y;
-            return DotProduct;
+            return Point1.X * Point2.X + Point1.Y * Point2.Y;
         }
 
         /// <summary>
@@ -283,8 +268,7 @@ namespace Dorriria.Math
         {
             // There is no guard against overflow. The squares of very large components can become
             // infinity.
-            double Length = System.Math.Sqrt(Point.x * Point.x + Point.y * Point.y + Point.z * Point.z);
-            return Length;
+            return System.Math.Sqrt(Point.x * Point.x + Point.y * Point.y + Point.z * Point.z);
         }
 
         /// <summary>
@@ -294,8 +278,7 @@ namespace Dorriria.Math
         /// <returns>The vector length.</returns>
         public static double Length(Point2D Point)
         {
-            double Length = System.Math.Sqrt(Point.X * Point.X + Point.Y * Point.Y);
-            return Length;
+            return System.Math.Sqrt(Point.X * Point.X + Point.Y * Point.Y);
         }
 
         /// <summary>
@@ -307,8 +290,7 @@ namespace Dorriria.Math
         public static double AngleDegrees(Point2D Point)
         {
             // The result is in [0, 360), because AngleRadians returns a value in [0, 2pi).
-            double Degrees = RadiansToDegrees(VectorManager.AngleRadians(Point));
-            return Degrees;
+            return RadiansToDegrees(VectorManager.AngleRadians(Point));
         }
 
         /// <summary>
@@ -353,8 +335,7 @@ namespace Dorriria.Math
         public static double DegreesToRadians(double Degrees)
         {
             // This factor is pi/180. For example, 90 degrees gives about 1.5708.
-            double Radians = Degrees * 0.01745329251994329;
-            return Radians;
+            return Degrees * 0.01745329251994329;
         }
 
         /// <summary>
@@ -365,8 +346,7 @@ namespace Dorriria.Math
         public static double RadiansToDegrees(double Radians)
         {
             // This factor is 180/pi. For example, pi radians gives 180.
-            double Degrees = Radians * 57.29577951308233;
-            return Degrees;
+            return Radians * 57.29577951308233;
         }
 
         /// <summary>
@@ -381,8 +361,7 @@ namespace Dorriria.Math
         public static double Distance(Point3D Point1, Point3D Point2)
         {
             // Symmetric in the two points: swapping them gives the same distance.
-            double distance = System.Math.Sqrt((Point2.x - Point1.x) * (Point2.x - Point1.x) + (Point2.y - Point1.y) * (Point2.y - Point1.y) + (Point2.z - Point1.z) * (Point2.z - Point1.z));
-            return distance;
+            return System.Math.Sqrt((Point2.x - Point1.x) * (Point2.x - Point1.x) + (Point2.y - Point1.y) * (Point2.y - Point1.y) + (Point2.z - Point1.z) * (Point2.z - Point1.z));
         }
 
         /// <summary>
@@ -396,8 +375,7 @@ namespace Dorriria.Math
         /// <returns>The distance between the two points.</returns>
         public static double Distance(Point2D Point1, Point2D Point2)
         {
-            double distance = System.Math.Sqrt((Point2.X - Point1.X) * (Point2.X - Point1.X) + (Point2.Y - Point1.Y) * (Point2.Y - Point1.Y));
-            return distance;
+            return System.Math.Sqrt((Point2.X - Point1.X) * (Point2.X - Point1.X) + (Point2.Y - Point1.Y) * (Point2.Y - Point1.Y));
         }
 
         /// <summary>
@@ -412,8 +390,7 @@ namespace Dorriria.Math
         {
             // Right-handed. For example, X cross Y gives Z, and swapping the arguments negates the
             // result.
-            Point3D temp = new Point3D(Point1.y * Point2.z - Point1.z * Point2.y, Point1.z * Point2.x - Point1.x * Point2.z, Point1.x * Point2.y - Point1.y * Point2.x);
-            return temp;
+            return new Point3D(Point1.y * Point2.z - Point1.z * Point2.y, Point1.z * Point2.x - Point1.x * Point2.z, Point1.x * Point2.y - Point1.y * Point2.x);
         }
     }
 }

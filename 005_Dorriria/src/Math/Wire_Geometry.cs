@@ -32,8 +32,7 @@ namespace Dorriria.Math
     }
 
     /// <summary>
-    /// obj must be a boxed Arc2D. Null or any other type throws on the unboxing cast instead of
-    /// returning false.
+    /// A null argument or one that is not an Arc2D is not equal.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public override bool Equals(object obj)
@@ -88,14 +87,12 @@ namespace Dorriria.Math
     #region PUBLIC METHODS
     public Line2D(Point2D Point1Input, Point2D Point2Input)
     {
-			Point2D Point1Value = Point1Input;
-			Point1 = Point1Value;
-			Point2D Point2Value = Point2Input;
-			Point2 = Point2Value;
+			Point1 = Point1Input;
+			Point2 = Point2Input;
     }
 
     /// <summary>
-    /// Follows the same cast rule as Arc2D.Equals(object).
+    /// A null argument or one that is not a Line2D is not equal.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		public override bool Equals(object obj)
