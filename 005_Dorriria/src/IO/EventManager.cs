@@ -30,8 +30,7 @@ namespace Dorriria.IO
         public static MessageLogAction GetLogReportAction()
         {
             // The cast is not checked. An unknown host value yields an undefined enum member.
-            MessageLogAction RetVal = (MessageLogAction)CRepos.GetMessageReportAction();
-            return RetVal;
+            return (MessageLogAction)CRepos.GetMessageReportAction();
         }
     }
 }

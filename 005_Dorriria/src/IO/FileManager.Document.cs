@@ -30,7 +30,7 @@ namespace Dorriria.IO
         public static bool New(bool PromptUserToSaveCurrentFile, bool SetToOpenFirstTab)
         {
             // As in Open, no prompt means the current modifications are discarded.
-            if (false == PromptUserToSaveCurrentFile)
+            if (!PromptUserToSaveCurrentFile)
             {
                 CRepos.set_db_unchanged();
             }

@@ -25,9 +25,8 @@ namespace Dorriria.IO
         public static bool New(bool PromptUserToSaveCurrentFile)
         {
             // This flag is always passed as false by the overloads shown here.
-            bool tempSetToOpenFirstTab = false;
-            bool retVal = New(PromptUserToSaveCurrentFile, tempSetToOpenFirstTab);
-            return retVal; 
+            bool SetToOpenFirstTab = false;
+            return New(PromptUserToSaveCurrentFile, SetToOpenFirstTab);
         }
         
         /// <summary>
@@ -37,9 +36,8 @@ namespace Dorriria.IO
         public static bool New()
         {
             bool PromptUserToSaveCurrentFile = false;
-            bool tempSetToOpenFirstTab = false;
-            bool retVal = New(PromptUserToSaveCurrentFile, tempSetToOpenFirstTab);
-            return retVal; 
+            bool SetToOpenFirstTab = false;
+            return New(PromptUserToSaveCurrentFile, SetToOpenFirstTab);
         }
 
         /// <summary>
@@ -59,7 +57,7 @@ namespace Dorriria.IO
 
                 // When no prompt is wanted, the database is marked unchanged so that opening never
                 // asks to save. Current modifications are then discarded without a question.
-                if (false == PromptUserToSaveCurrentFile)
+                if (!PromptUserToSaveCurrentFile)
                 {
                     CRepos.set_db_unchanged();
                 }
@@ -94,8 +92,7 @@ namespace Dorriria.IO
         public static bool Open(bool PromptUserToSaveCurrentFile, string FilePath, bool MergeWithCurrent)
         {
             bool OpenAsText = false;
-            bool retVal = Open(PromptUserToSaveCurrentFile, FilePath, MergeWithCurrent, OpenAsText);
-            return retVal; 
+            return Open(PromptUserToSaveCurrentFile, FilePath, MergeWithCurrent, OpenAsText);
         }
 
         /// <summary>
@@ -108,8 +105,7 @@ namespace Dorriria.IO
         {
             bool MergeWithCurrent = false;
             bool OpenAsText = false;
-            bool retVal = Open(PromptUserToSaveCurrentFile, FilePath, MergeWithCurrent, OpenAsText);
-            return retVal;
+            return Open(PromptUserToSaveCurrentFile, FilePath, MergeWithCurrent, OpenAsText);
         }
         
         /// <summary>
@@ -122,8 +118,7 @@ namespace Dorriria.IO
             bool PromptUserToSaveCurrentFile = false;
             bool MergeWithCurrent = false;
             bool OpenAsText = false;
-            bool retVal = Open(PromptUserToSaveCurrentFile, FilePath, MergeWithCurrent, OpenAsText);
-            return retVal;
+            return Open(PromptUserToSaveCurrentFile, FilePath, MergeWithCurrent, OpenAsText);
         }
 
         /// <summary>
@@ -135,8 +130,7 @@ namespace Dorriria.IO
         public static bool SaveToBitmap(string FilePath)
         {
             bool SaveWithThumbnailImage = true;
-            bool retVal = SaveToBitmap(FilePath, SaveWithThumbnailImage);
-            return retVal;
+            return SaveToBitmap(FilePath, SaveWithThumbnailImage);
         }
 
         /// <summary>
@@ -168,7 +162,7 @@ namespace Dorriria.IO
                         // during the save would skip the restore.
                         sbyte oldSaveBitmapValue = CRepos.save_bitmap_in_file;
                         CRepos.save_bitmap_in_file = ConversionUtil.ToSByte(SaveWithThumbnailImage);
-                        bool oldfLocalScreen = GraphicsManager.InPrintPreview;
+                        bool oldInPrintPreview = GraphicsManager.InPrintPreview;
                         // since we'll be calling save_screen_as_bitmap_info
                         // make sure we need to have it saved in the screen drawing memory
                         GraphicsManager.InPrintPreview = true;
@@ -181,7 +175,7 @@ namespace Dorriria.IO
                         // embedded in the file.
                         CFile.save_screen_as_bitmap_info();
                         result = ConversionUtil.ToBool(CFile.CFile_DoFileSave(tempFilePath, (short)OSOpenPathTypes.MC_FILEPATH_FULL_PATH, (short)FileSaveOptions.CurrentDocumentSave));
-                        GraphicsManager.InPrintPreview = oldfLocalScreen;
+                        GraphicsManager.InPrintPreview = oldInPrintPreview;
 
                         // restore what was there before
                         CRepos.tp_rapid_color = oldTp_rapid_color;
@@ -213,8 +207,7 @@ namespace Dorriria.IO
         public static bool SaveAs(string FilePath)
         {
             bool SaveWithThumbnailImage = false;
-            bool retVal = SaveAs(FilePath, SaveWithThumbnailImage);
-            return retVal;            
+            return SaveAs(FilePath, SaveWithThumbnailImage);
         }
 
         /// <summary>
@@ -224,8 +217,7 @@ namespace Dorriria.IO
         public static bool Save()
         {
             bool SaveWithThumbnailImage = false;
-            bool retVal = Save(SaveWithThumbnailImage);
-            return retVal; 
+            return Save(SaveWithThumbnailImage);
         }
 
         /// <summary>
@@ -252,8 +244,7 @@ namespace Dorriria.IO
         /// <returns>True if the file was printed successfully.</returns>
         public static bool PrintDirect()
         {
-            bool retVal = ConversionUtil.ToBool(CFile.PrintFileDirect());
-            return retVal;
+            return ConversionUtil.ToBool(CFile.PrintFileDirect());
         }
 
 

@@ -135,7 +135,7 @@ namespace Dorriria.IO
 			{
 				// Unlike the main level flag, any positive value from the native call counts as
 				// visible.
-				return (Module1.is_level_visible(LevelNumber) > 0 ? true : false);
+				return Module1.is_level_visible(LevelNumber) > 0;
 			}
 			// Numbers outside 1 to 65535 report invisible without calling the native side.
 			return false;
@@ -230,7 +230,7 @@ namespace Dorriria.IO
       /// <returns>True if success.</returns>
       public static bool SetLevelVisible(int LevelNumber, bool Visible)
       {
-         if ((LevelNumber >= 1) && (LevelNumber <= 0xFFFF)) // max short number
+         if ((LevelNumber >= 1) && (LevelNumber <= 0xFFFF)) // 65535
          {
             // The bool is passed to the native call as an sbyte of 1 or 0.
             Module1.set_level_visible(LevelNumber, (sbyte)(Visible ? 1 : 0));
@@ -292,7 +292,7 @@ namespace Dorriria.IO
       public static bool SetLevel(int LevelNumber)
       {
          // This has the same 1 to 65535 check and the same effect as SetMainLevel(int).
-         if ((LevelNumber >= 1) && (LevelNumber <= 0xFFFF)) // max short number
+         if ((LevelNumber >= 1) && (LevelNumber <= 0xFFFF)) // 65535
          {
             Module1.__imp_main_level = LevelNumber;
             return true;

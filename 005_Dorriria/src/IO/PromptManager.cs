@@ -18,7 +18,6 @@ namespace Dorriria.IO
         public static void Clear()
         {
             CRepos.cleartextall();
-            return;
         }
 
         /// <summary>

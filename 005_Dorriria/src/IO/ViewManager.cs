@@ -54,11 +54,9 @@ namespace Dorriria.IO {
 		/// Modifies the current graohics view. Note that Dorriria will re-orient during hidden line removal 
 		/// operations.
 		/// </remarks>
-		/// <exception cref="Dorriria.App.Exceptions.InvalidMCamReference">If the graphics view is not valid</exception>
 		public static MCView GraphicsView {
 			get {
-				MCView[] Results = null;
-				Results = SearchManager.GetViews(get_gr_view_n());
+				MCView[] Results = SearchManager.GetViews(get_gr_view_n());
 				// The first matching view is returned, or null when the view number has no match.
 				return Results.Length > 0 ? Results[0] : null;
 			}
@@ -70,8 +68,7 @@ namespace Dorriria.IO {
 		/// <value>The current Construction plane view</value>
 		public static unsafe MCView CPlane {
 			get {
-				MCView[] Results = null;
-				Results = SearchManager.GetViews(*__imp_constr_view_n);
+				MCView[] Results = SearchManager.GetViews(*__imp_constr_view_n);
 				return Results.Length > 0 ? Results[0] : null;
 			}
 			set {
@@ -89,8 +86,7 @@ namespace Dorriria.IO {
 		/// <value>The current Toolpath plane view</value>
 		public static unsafe MCView TPlane {
 			get {
-				MCView[] Results = null;
-				Results = SearchManager.GetViews(*__imp_tool_view_n);
+				MCView[] Results = SearchManager.GetViews(*__imp_tool_view_n);
 				return Results.Length > 0 ? Results[0] : null;
 			}
 			set {
