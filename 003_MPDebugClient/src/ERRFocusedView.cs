@@ -14,14 +14,8 @@ namespace MPDebugClient
         public ERRFocusedView(NativeResourceReader resourceReader, ServerInterface serverInterface)
             : base(resourceReader, serverInterface)
         {
-            if (MPDebugClient.Properties.Settings.Default.ERRWindowLocation != null)
-            {
-                this.Location = MPDebugClient.Properties.Settings.Default.ERRWindowLocation;
-            }
-            if (MPDebugClient.Properties.Settings.Default.ERRWindowClientSize != null)
-            {
-                this.Size = MPDebugClient.Properties.Settings.Default.ERRWindowClientSize;
-            }
+            this.Location = MPDebugClient.Properties.Settings.Default.ERRWindowLocation;
+            this.Size = MPDebugClient.Properties.Settings.Default.ERRWindowClientSize;
         }
         /// <summary>
         /// Closing follows the same rules as the NC view: a user close only hides the window, and
@@ -51,8 +45,8 @@ namespace MPDebugClient
                     MPDebugClient.Properties.Settings.Default.ERRWindowClientSize = RestoreBounds.Size;
                 }
                 MPDebugClient.Properties.Settings.Default.Save();
-                MPDebugClientForm mdiParentLoc = (MPDebugClientForm)MdiParent;
-                mdiParentLoc.m_ERRFormView = null;
+                MPDebugClientForm parent = (MPDebugClientForm)MdiParent;
+                parent.m_ERRFormView = null;
             }
 
         }
@@ -79,15 +73,15 @@ namespace MPDebugClient
                 int nEnd = strLine.IndexOf(']');
                 if ((nEnd - nBegin) > 3)
                 {
-                    string[] szarray = strLine.Substring(nBegin + 1, nEnd - 1 - nBegin).Split(splitCharsLineCol);
-                    if (szarray.Length < 2)
+                    string[] linecol = strLine.Substring(nBegin + 1, nEnd - 1 - nBegin).Split(splitCharsLineCol);
+                    if (linecol.Length < 2)
                     {
                         return;
                     }
                     int line = 0;
                     int col = 0;
-                    Int32.TryParse(szarray[0], out line);
-                    Int32.TryParse(szarray[1], out col);
+                    Int32.TryParse(linecol[0], out line);
+                    Int32.TryParse(linecol[1], out col);
                     OnFocusedViewMoveFocusPST(line, col);
                 }
             }
@@ -108,12 +102,12 @@ namespace MPDebugClient
                 // At least one digit stands between them, as in "[NCI:4]".
                 if ((nEnd - nBegin) > 1)
                 {
-                    string szarray = strLine.Substring(nBegin + 1, nEnd - 1 - nBegin);
-                    if (!szarray.Equals(""))
+                    string strNCI = strLine.Substring(nBegin + 1, nEnd - 1 - nBegin);
+                    if (!strNCI.Equals(""))
                     {
                         try
                         {
-                            Int32 nNCILine = Convert.ToInt32(szarray);
+                            Int32 nNCILine = Convert.ToInt32(strNCI);
                             OnFocusedViewMoveFocusNCI(nNCILine);
                         }
                         catch (Exception ex)

@@ -17,14 +17,8 @@ namespace MPDebugClient
         {
             // The window opens where it was last closed. The saved size is the normal size, even
             // if the window was closed while maximized.
-            if (MPDebugClient.Properties.Settings.Default.NCWindowLocation != null)
-            {
-                Location = MPDebugClient.Properties.Settings.Default.NCWindowLocation;
-            }
-            if (MPDebugClient.Properties.Settings.Default.NCWindowClientSize != null)
-            {
-                Size = MPDebugClient.Properties.Settings.Default.NCWindowClientSize;
-            }
+            Location = MPDebugClient.Properties.Settings.Default.NCWindowLocation;
+            Size = MPDebugClient.Properties.Settings.Default.NCWindowClientSize;
 
             // set listViewNC columns to show
             splitContainerStatus.Visible = true;
@@ -45,7 +39,7 @@ namespace MPDebugClient
             columnHeaders[5].Width = MPDebugClient.Properties.Settings.Default.ncListViewWidthColumn5;
             // The stack trace pane follows column 5: a saved width of 0 hides both the column and
             // the pane.
-            currentStackTrace.Visible = columnHeaders[5].Width == 0 ? false : true;
+            currentStackTrace.Visible = columnHeaders[5].Width != 0;
 
             tabControlFocusedView.TabPages[0].Text = String.Format(_ResourceReader.GetString(1059)) + "1";
             columnHeader0.Text = String.Format(_ResourceReader.GetString(1052));
@@ -98,8 +92,8 @@ namespace MPDebugClient
                 MPDebugClient.Properties.Settings.Default.Save();
                 // The parent drops its reference, so the next request for this view builds a new
                 // form.
-                MPDebugClientForm mdiParentLoc = (MPDebugClientForm)MdiParent;
-                mdiParentLoc.m_NCFormView = null; //let go of this form
+                MPDebugClientForm parent = (MPDebugClientForm)MdiParent;
+                parent.m_NCFormView = null; //let go of this form
             }
         }
         //this is used for nc line response for new views
@@ -147,10 +141,10 @@ namespace MPDebugClient
                 ColumnHeader colFile = new ColumnHeader();
                 ColumnHeader colLine = new ColumnHeader();
                 ColumnHeader colStmt = new ColumnHeader();
-                ColumnHeader colPengFileLine = new ColumnHeader();
+                ColumnHeader colPostFileLine = new ColumnHeader();
                 ColumnHeader colStackTrace = new ColumnHeader();
                 listView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                     colSeq, colFile, colLine, colStmt, colPengFileLine, colStackTrace});
+                     colSeq, colFile, colLine, colStmt, colPostFileLine, colStackTrace});
                 listView.Dock = System.Windows.Forms.DockStyle.Fill;
                 listView.FullRowSelect = true;
                 listView.Location = new System.Drawing.Point(3, 3);
@@ -189,8 +183,8 @@ namespace MPDebugClient
                 // 
                 // columnHeader4
                 // 
-                colPengFileLine.Text = String.Format(_ResourceReader.GetString(1057));
-                colPengFileLine.Width = columnHeader4.Width;
+                colPostFileLine.Text = String.Format(_ResourceReader.GetString(1057));
+                colPostFileLine.Width = columnHeader4.Width;
                 // 
                 // columnHeader5
                 // 
@@ -219,7 +213,7 @@ namespace MPDebugClient
         }
         public override void AddOutput(VariableQueryRef query, int nCurrentColumn, int nCurrentLine, bool bTrimS5)
         {
-            MPDebugClientForm mdiParentLoc = (MPDebugClientForm)MdiParent;
+            MPDebugClientForm parent = (MPDebugClientForm)MdiParent;
             // Values shorter than two characters are skipped. This also keeps Remove(Length - 2)
             // below from getting a negative index.
             if (query.s5.Length < 2)
@@ -246,7 +240,7 @@ namespace MPDebugClient
             // The last text is stored before the "-> " marker is added, so the duplicate check
             // compares unmarked text.
             m_strNCLast = strS5;
-            if (bTrimS5 && mdiParentLoc.GetNCLineBuilding())
+            if (bTrimS5 && parent.GetNCLineBuilding())
             {
                 strS5 = "-> " + strS5;
             }
@@ -255,7 +249,7 @@ namespace MPDebugClient
             // defaulting to 1. For example, s1 "a", s2 "12", s3 "" gives "a[PST:12,1]". The
             // double-click handler parses this format back out.
             string strLoc = query.s1, strLine = query.s2, strColumn = query.s3;
-            string strLocation = string.Format("{0}", strLoc, strLine, strColumn);
+            string strLocation = string.Format("{0}", strLoc);
             if (strLine != "")
             {
                 if (strColumn != "")
@@ -267,7 +261,7 @@ namespace MPDebugClient
                     strLocation += string.Format("[PST:{0},1]", strLine);
                 }
             }
-            if (bTrimS5 && mdiParentLoc.GetNCLineBuilding())
+            if (bTrimS5 && parent.GetNCLineBuilding())
             {
                 strLocation = "-> " + strLocation;
             }
@@ -281,7 +275,7 @@ namespace MPDebugClient
             m_nOutputUpdate++;
             // While running, the view scrolls once every 11 added rows to limit redraws. When not
             // running, it scrolls after every row unless turbo mode is on.
-            if (mdiParentLoc.IsRunning())
+            if (parent.IsRunning())
             {
                 if (m_nOutputUpdate > 10)
                 {
@@ -291,7 +285,7 @@ namespace MPDebugClient
             }
             else
             {
-                if (!mdiParentLoc.IsRunningTurbo())
+                if (!parent.IsRunningTurbo())
                 {
                     EnsureVisible();
                 }
@@ -393,15 +387,15 @@ namespace MPDebugClient
             Clipboard.SetDataObject(strClip, true);
         }
 
-        public void Find(NativeResourceReader _ResourceReader, string strFind)
+        public void Find(NativeResourceReader reader, string strFind)
         {
         }
 
-        public void Find(NativeResourceReader _ResourceReader)
+        public void Find(NativeResourceReader reader)
         {
         }
 
-        public void FindNext(NativeResourceReader _ResourceReader)
+        public void FindNext(NativeResourceReader reader)
         {
         }
 
@@ -416,25 +410,24 @@ namespace MPDebugClient
 
         protected override void listViewNC_Enter(object sender, EventArgs e)
         {
-            MPDebugClientForm mdiParentLoc = (MPDebugClientForm)MdiParent;
-            mdiParentLoc.m_focusedView = this;
+            MPDebugClientForm parent = (MPDebugClientForm)MdiParent;
+            parent.m_focusedView = this;
             // Find and Find Again are disabled while this NC view has focus.
-            if (mdiParentLoc.m_focusedView != null && mdiParentLoc.m_focusedView == mdiParentLoc.m_NCFormView)
+            if (parent.m_focusedView != null && parent.m_focusedView == parent.m_NCFormView)
             {
-                mdiParentLoc.findButton.Enabled = false;
-                mdiParentLoc.findAgainButton.Enabled = false;
+                parent.findButton.Enabled = false;
+                parent.findAgainButton.Enabled = false;
             }
             else
             {
-                mdiParentLoc.findButton.Enabled = true;
-                mdiParentLoc.findAgainButton.Enabled = true;
+                parent.findButton.Enabled = true;
+                parent.findAgainButton.Enabled = true;
             }
         }
 
         protected override void listViewNC_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             TabPage tabPage = tabControlFocusedView.SelectedTab;
-            TabPage tabPage0 = tabControlFocusedView.TabPages[0];
             // The clicked row is in the list of the shown tab, which may be an older one.
             ListView listView = (ListView)tabPage.GetNextControl(null, true);
             if (listView.SelectedItems.Count <= 0)
@@ -467,13 +460,13 @@ namespace MPDebugClient
                 int nEnd = strText.IndexOf(']');
                 if ((nEnd - nBegin) > 3)
                 {
-                    string[] szarray = strText.Substring(nBegin + 1, nEnd - 1 - nBegin).Split(splitCharsLineCol);
-                    if (szarray.Length < 2)
+                    string[] linecol = strText.Substring(nBegin + 1, nEnd - 1 - nBegin).Split(splitCharsLineCol);
+                    if (linecol.Length < 2)
                     {
                         return;
                     }
-                    Int32.TryParse(szarray[0], out nBeginLine);
-                    Int32.TryParse(szarray[1], out nBeginCol);
+                    Int32.TryParse(linecol[0], out nBeginLine);
+                    Int32.TryParse(linecol[1], out nBeginCol);
                     OnFocusedViewMoveFocusPST(nBeginLine, nBeginCol);
                 }
             }

@@ -25,9 +25,7 @@ namespace MPDebugClient
             _ResourceReader = resourceReader;
             m_debugServer = serverInterface;
             this.Text = string.Format(_ResourceReader.GetString(1067));
-            Point location = Properties.Settings.Default.StackWindowLocation;
             Location = Properties.Settings.Default.StackWindowLocation;
-            Size windowSize = Properties.Settings.Default.StackWindowClientSize;
             Size = Properties.Settings.Default.StackWindowClientSize;
             Visible = Properties.Settings.Default.stackViewIsVisible;
         }
@@ -108,8 +106,7 @@ namespace MPDebugClient
             {
                 try
                 {
-                    bool ret = m_debugServer.GetCurrent(ref fileName, ref fileLine, ref fileColumn);
-                    if (!ret) break;
+                    if (!m_debugServer.GetCurrent(ref fileName, ref fileLine, ref fileColumn)) break;
 
                     // In turbo mode the stack is cleaned up and nothing is recorded.
                     if (parent.IsRunningTurbo())
@@ -124,7 +121,7 @@ namespace MPDebugClient
 
                     // Builds an entry such as "name[PST:12,1][NCI:40]"; the format uses only
                     // fileName.
-                    string line = String.Format("{0}", fileName, fileLine, fileColumn);
+                    string line = String.Format("{0}", fileName);
                     if (fileLine != "")
                     {
                         if (fileColumn != "")
@@ -176,22 +173,22 @@ namespace MPDebugClient
             {
                 // The text between the first ':' and first ']' gives the PST pair; for example,
                 // "a[PST:12,1][NCI:40]" gives "12,1".
-                int firstbracket = line.IndexOf(':');
-                int lastbracket = line.IndexOf(']');
+                int nBegin = line.IndexOf(':');
+                int nEnd = line.IndexOf(']');
                 // An entry with only the file name has no PST pair, and nothing to jump to.
-                if (lastbracket <= firstbracket)
+                if (nEnd <= nBegin)
                     return;
-                string[] linecol = line.Substring(firstbracket + 1, lastbracket - 1 - firstbracket).Split(splitCharsLineCol);
+                string[] linecol = line.Substring(nBegin + 1, nEnd - 1 - nBegin).Split(splitCharsLineCol);
                 // An entry without a comma stops here, so the NCI jump is skipped as well.
                 if (linecol.Length < 2)
                     return;
-                int l, c;
+                int nLine, nColumn;
                 // A part that is not a number keeps the current line or column.
-                if (!Int32.TryParse(linecol[0], out l))
-                    l = m_ncurrentLine;
-                if (!Int32.TryParse(linecol[1], out c))
-                    c = m_ncurrentColumn;
-                OnMoveFocusPST(l, c);
+                if (!Int32.TryParse(linecol[0], out nLine))
+                    nLine = m_ncurrentLine;
+                if (!Int32.TryParse(linecol[1], out nColumn))
+                    nColumn = m_ncurrentColumn;
+                OnMoveFocusPST(nLine, nColumn);
             }
             // This is reached only when a PST handler exists and a PST pair was parsed.
             if (OnMoveFocusNCI == null)
@@ -202,20 +199,20 @@ namespace MPDebugClient
                 // The last ':' and last ']' give the NCI number, so "[NCI:40]" yields "40". With
                 // no NCI part this picks "12,1", which fails to convert, and the exception is
                 // caught.
-                int firstbracket = line.LastIndexOf(':');
-                int lastbracket = line.LastIndexOf(']');
-                string linecol = line.Substring(firstbracket + 1, lastbracket - 1 - firstbracket);
-                if (linecol != "")
+                int nBegin = line.LastIndexOf(':');
+                int nEnd = line.LastIndexOf(']');
+                string strNCI = line.Substring(nBegin + 1, nEnd - 1 - nBegin);
+                if (strNCI != "")
                 {
                     try
                     {
-                        int c = Convert.ToInt32(linecol);
+                        int nNCILine = Convert.ToInt32(strNCI);
                         // The handler receives the shown number, as from the NC and error views.
-                        OnMoveFocusNCI(c);
+                        OnMoveFocusNCI(nNCILine);
                     }
-                    catch (Exception f)
+                    catch (Exception ex)
                     {
-                        f.ToString();
+                        ex.ToString();
                     }
                 }
             }
