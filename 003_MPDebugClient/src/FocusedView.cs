@@ -132,32 +132,32 @@ namespace MPDebugClient
         // PROCEDURE: Find
         //	Finds text in the text box, from the end of the selection onward with no wrap.
         //--------------------------------------------------------------
-        public void Find(NativeResourceReader _ResourceReader, string strFind)
+        public void Find(NativeResourceReader reader, string strFind)
         {
             m_strFindLast = strFind;
             int nFound = strFind.Length == 0 ? -1 : FocusedTextBox.Text.IndexOf(strFind, FocusedTextBox.SelectionStart + FocusedTextBox.SelectionLength, StringComparison.OrdinalIgnoreCase);
             if (nFound < 0)
             {
-                MessageBox.Show(_ResourceReader.GetString(1011));
+                MessageBox.Show(reader.GetString(1011));
                 return;
             }
             FocusedTextBox.Select(nFound, strFind.Length);
             FocusedTextBox.ScrollToCaret();
         }
 
-        public void Find(NativeResourceReader _ResourceReader)
+        public void Find(NativeResourceReader reader)
         {
             // Find starts from the top, seeded with the selected text; Find Next goes on from the match.
             string strSel = FocusedTextBox.SelectedText;
             FocusedTextBox.Select(0, 0);
             if (finder == null)
-                finder = new FindForm(_ResourceReader, new FindTextDelegate(Find), (MPDebugClientForm)MdiParent);
+                finder = new FindForm(reader, new FindTextDelegate(Find), (MPDebugClientForm)MdiParent);
             finder.FindUsing(strSel);
         }
 
-        public void FindNext(NativeResourceReader _ResourceReader)
+        public void FindNext(NativeResourceReader reader)
         {
-            Find(_ResourceReader, m_strFindLast);
+            Find(reader, m_strFindLast);
         }
     }
 }

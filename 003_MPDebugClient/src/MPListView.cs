@@ -94,7 +94,7 @@ namespace MPDebugClient
         // PROCEDURE: Find
         //	Allows the user to find text within the result window.
         //--------------------------------------------------------------
-        void Find(NativeResourceReader _ResourceReader, string strFind)
+        void Find(NativeResourceReader reader, string strFind)
         {
 			bool found = false;
             m_strFindLast = strFind;
@@ -118,7 +118,7 @@ namespace MPDebugClient
 				}
 			}
 			if ( ! found ) {
-                MessageBox.Show(_ResourceReader.GetString(1011));
+                MessageBox.Show(reader.GetString(1011));
             }
         }
         private void findToolStripMenuItem_Click(object sender, EventArgs e)
@@ -175,9 +175,7 @@ namespace MPDebugClient
         public PostListsView(NativeResourceReader resourceReader, ServerInterface serverInterface, MPDebugClientForm formParent)
             : base(resourceReader, serverInterface, formParent)
         {
-            Point location = Properties.Settings.Default.ListWindowLocation;
             Location = Properties.Settings.Default.ListWindowLocation;
-            Size windowSize = Properties.Settings.Default.ListWindowClientSize;
             Size = Properties.Settings.Default.ListWindowClientSize;
             Visible = Properties.Settings.Default.postListsViewIsVisible;
         }

@@ -13,18 +13,17 @@ namespace MPDebugClient
             InitializeComponent();
 
             _ResourceReader = resourceReader;
-            textBoxDescription.Text = string.Format(_ResourceReader.GetString(1045) + System.Environment.NewLine + _ResourceReader.GetString(1046));
+            labelDescription.Text = string.Format(_ResourceReader.GetString(1045) + System.Environment.NewLine + _ResourceReader.GetString(1046));
 
             // This is the default position, used as the fallback.
             System.Drawing.Point save_location = this.Location;
-            System.Drawing.Point location = Properties.Settings.Default.splashViewLocation;
             this.Location = Properties.Settings.Default.splashViewLocation;
 
             // When the saved title bar lies outside the working area, the default position is kept
             // so the window can still be dragged.
             System.Drawing.Rectangle work_area = formParent.GetWorkingArea();
             System.Drawing.Rectangle titlebar_part_of_my_window = new System.Drawing.Rectangle(this.Location, new System.Drawing.Size(this.Size.Width, System.Windows.Forms.SystemInformation.CaptionHeight));
-            if (work_area.IntersectsWith(titlebar_part_of_my_window) == false)
+            if (!work_area.IntersectsWith(titlebar_part_of_my_window))
             {
                 this.Location = save_location;
             }
