@@ -45,7 +45,6 @@ namespace Dorriria.Nesting
 			NestingPart   TmpPart = null;
 			NestingSheet  TmpSheet = null;
 
-      TmpPart = null;
       Buf = NestingReader.ReadLine();
 
 			while ((Buf != null) && !Buf.StartsWith("[", StringComparison.CurrentCulture))
@@ -128,15 +127,10 @@ namespace Dorriria.Nesting
       string                Caption;
       StringBuilder         Msg = new StringBuilder();
 			StreamReader          NestingReader = null;
-			ArgumentException     e1 = null;
-			FileNotFoundException e2 = null;
-			DirectoryNotFoundException e3 = null;
-			IOException           e4 = null;
 
       LoadDefaults();
       // Set before reading so the path is kept even when the file is absent or unreadable.
       this.FilePath = FilePath;
-			NestingReader = null;
 
 			if (File.Exists(FilePath))
       {
@@ -152,26 +146,22 @@ namespace Dorriria.Nesting
         }
 				catch (ArgumentException ex)
         {
-					e1 = ex;
-          Msg.AppendFormat(Format, e1.GetType().ToString(), e1.Message);
+          Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
           DialogManager.Error(Msg.ToString(), Caption);
         }
 				catch (FileNotFoundException ex)
         {
-					e2 = ex;
-          Msg.AppendFormat(Format, e2.GetType().ToString(), e2.Message);
+          Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
           DialogManager.Error(Msg.ToString(), Caption);
         }
 				catch (DirectoryNotFoundException ex)
         {
-					e3 = ex;
-          Msg.AppendFormat(Format, e3.GetType().ToString(), e3.Message);
+          Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
           DialogManager.Error(Msg.ToString(), Caption);
         }
 				catch (IOException ex)
         {
-					e4 = ex;
-          Msg.AppendFormat(Format, e4.GetType().ToString(), e4.Message);
+          Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
           DialogManager.Error(Msg.ToString(), Caption);
         }
 				catch (UnauthorizedAccessException ex)
@@ -221,9 +211,8 @@ namespace Dorriria.Nesting
       string                Caption;
       StringBuilder         Msg = new StringBuilder();
 			StreamWriter          NestingWriter = null;
-      bool                  ErrorCondition = false;
 			NestingSheet          TmpSheet = null;
-			int                   i;
+			int                   SavedNumber;
 
       Format = "An error occurred while trying to write the nesting file.\n" +
                "Execution will continue, but the nesting file will not be written." +
@@ -234,33 +223,33 @@ namespace Dorriria.Nesting
       {
         NestingWriter = new StreamWriter(NewFilePath);
       }
-      catch (ArgumentException e1)
+      catch (ArgumentException ex)
       {
-        Msg.AppendFormat(Format, e1.GetType().ToString(), e1.Message);
+        Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
         DialogManager.Error(Msg.ToString(), Caption);
         return false;
       }
-      catch (DirectoryNotFoundException e2)
+      catch (DirectoryNotFoundException ex)
       {
-        Msg.AppendFormat(Format, e2.GetType().ToString(), e2.Message);
+        Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
         DialogManager.Error(Msg.ToString(), Caption);
         return false;
       }
-      catch (IOException e3)
+      catch (IOException ex)
       {
-        Msg.AppendFormat(Format, e3.GetType().ToString(), e3.Message);
+        Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
         DialogManager.Error(Msg.ToString(), Caption);
         return false;
       }
-      catch (SecurityException e4)
+      catch (SecurityException ex)
       {
-        Msg.AppendFormat(Format, e4.GetType().ToString(), e4.Message);
+        Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
         DialogManager.Error(Msg.ToString(), Caption);
         return false;
       }
-      catch (UnauthorizedAccessException e5)
+      catch (UnauthorizedAccessException ex)
       {
-        Msg.AppendFormat(Format, e5.GetType().ToString(), e5.Message);
+        Msg.AppendFormat(Format, ex.GetType().ToString(), ex.Message);
         DialogManager.Error(Msg.ToString(), Caption);
         return false;
       }
@@ -277,10 +266,10 @@ namespace Dorriria.Nesting
 				if (Sheets.Count == 1)
         {
 					TmpSheet = (NestingSheet)Sheets[0];
-					i = TmpSheet.SectionNumber;
+					SavedNumber = TmpSheet.SectionNumber;
 					TmpSheet.SectionNumber = 0;
           TmpSheet.Commit(NestingWriter);
-					TmpSheet.SectionNumber = i;
+					TmpSheet.SectionNumber = SavedNumber;
         }
         else
         {
@@ -320,9 +309,7 @@ namespace Dorriria.Nesting
     {
       get
       {
-				NestingSheet[] Export = null;
-
-        Export = new NestingSheet[Sheets.Count];
+        NestingSheet[] Export = new NestingSheet[Sheets.Count];
         for (int i = 0; i < Sheets.Count; i++)
         {
           Export[i] = (NestingSheet)Sheets[i];
@@ -341,9 +328,7 @@ namespace Dorriria.Nesting
     {
       get
       {
-				NestingPart[] Export = null;
-
-        Export = new NestingPart[Parts.Count];
+        NestingPart[] Export = new NestingPart[Parts.Count];
         for (int i = 0; i < Parts.Count; i++)
         {
           Export[i] = (NestingPart)Parts[i];
@@ -365,20 +350,20 @@ namespace Dorriria.Nesting
     public void AddPart(NestingPart NewPart)
     {
 			int i;
-			bool Exists;
+			bool NumberFree;
 
-			Exists = false;
+			NumberFree = false;
 			i = 0;
-			while (!Exists)
+			while (!NumberFree)
 			{
-				Exists = true;
+				NumberFree = true;
 				i = i + 1;
 
 				foreach (NestingPart TmpPart in Parts)
 				{
-					if ((i == TmpPart.SectionNumber) && Exists)
+					if ((i == TmpPart.SectionNumber) && NumberFree)
 					{
-						Exists = false;
+						NumberFree = false;
 					}
 				}
 			}
@@ -394,22 +379,20 @@ namespace Dorriria.Nesting
 		public void AddSheet(NestingSheet NewSheet)
 		{
 			int i;
-			bool Exists;
-			NestingSheet TmpSheet = null;
+			bool NumberFree;
 
-			Exists = false;
+			NumberFree = false;
 			i = 0;
-			while (!Exists)
+			while (!NumberFree)
 			{
-				Exists = true;
+				NumberFree = true;
 				i = i + 1;
 
 				foreach (NestingSheet CurrentSheet in Sheets)
 				{
-					TmpSheet = CurrentSheet;
-					if ((i == TmpSheet.SectionNumber) && Exists)
+					if ((i == CurrentSheet.SectionNumber) && NumberFree)
 					{
-						Exists = false;
+						NumberFree = false;
 					}
 				}
 			}

@@ -41,8 +41,7 @@ namespace Dorriria.Nesting.Types
         #region Virtual function overrides
         internal T GetData()
         {
-            T RetVal = this.Data;
-            return RetVal;
+            return this.Data;
         }  
 
 		internal void SetData(T NewData)
@@ -52,34 +51,28 @@ namespace Dorriria.Nesting.Types
 
         internal override string GetOutput()
         {
-            System.Text.StringBuilder responseStringCompleteMaster = null;
-            System.Text.StringBuilder responseStringMaster = null;
-
-            responseStringCompleteMaster = new System.Text.StringBuilder();
-            responseStringMaster = new System.Text.StringBuilder();
+            System.Text.StringBuilder ValueText = new System.Text.StringBuilder();
+            System.Text.StringBuilder LineText = new System.Text.StringBuilder();
             // Default formatting uses the current culture. A double may therefore be written with
             // a comma in some locales.
-            responseStringCompleteMaster.AppendFormat("{0}", this.Data);
+            ValueText.AppendFormat("{0}", this.Data);
             
-            System.Type typeTemp = System.Type.GetType("System.Boolean", true, true);
             // Data.GetType() throws if Data is null, for example a null string item.
-            if (this.Data.GetType() == typeTemp)
+            if (this.Data.GetType() == typeof(Boolean))
                 if ((Boolean)(Object)Data)
-                    responseStringCompleteMaster = new System.Text.StringBuilder("TRUE");
+                    ValueText = new System.Text.StringBuilder("TRUE");
                 else
-                    responseStringCompleteMaster = new System.Text.StringBuilder("FALSE");
+                    ValueText = new System.Text.StringBuilder("FALSE");
 
             // For example, name "GAP" with data 0.5 is written as "GAP=0.5".
-            responseStringMaster.AppendFormat("{0}={1}", Output, responseStringCompleteMaster);
+            LineText.AppendFormat("{0}={1}", Output, ValueText);
 
-            String RetVal = responseStringMaster.ToString();
-            return RetVal;
+            return LineText.ToString();
         }
 
         internal override string GetName()
         {
-            String RetVal = this.Output;
-            return RetVal;
+            return this.Output;
         }
 
         internal override void SetToDefault()
@@ -91,31 +84,25 @@ namespace Dorriria.Nesting.Types
         internal override bool SetNestData(string DataString)
         {
             // Always true on success; failures throw instead of returning false.
-            Boolean RetVal;
-            System.Type typeTemp = System.Type.GetType("System.Int32", true, true);
             // Types are matched by comparing runtime types. Only Int32, Int16, Boolean,
             // Double and String are supported.
-            if (this.Data.GetType() == typeTemp)
+            if (this.Data.GetType() == typeof(Int32))
                 this.Data = (T)(Object)Convert.ToInt32(DataString);
             else
             {
-                typeTemp = System.Type.GetType("System.Int16", true, true);
-                if (this.Data.GetType() == typeTemp)
+                if (this.Data.GetType() == typeof(Int16))
                     this.Data = (T)(Object)Convert.ToInt16(DataString);
                 else
                 {
-                    typeTemp = System.Type.GetType("System.Boolean", true, true);
-                    if (this.Data.GetType() == typeTemp)
+                    if (this.Data.GetType() == typeof(Boolean))
                         this.Data = (T)(Object)Convert.ToBoolean(DataString);
                     else
                     {
-                        typeTemp = System.Type.GetType("System.Double", true, true);
-                        if (this.Data.GetType() == typeTemp)
+                        if (this.Data.GetType() == typeof(Double))
                             this.Data = (T)(Object)Convert.ToDouble(DataString);
                         else
                         {
-                            typeTemp = System.Type.GetType("System.String", true, true);
-                            if (this.Data.GetType() == typeTemp)
+                            if (this.Data.GetType() == typeof(String))
                                 this.Data = (T)(Object)DataString;
                             else
                                 throw new Dorriria.App.Exceptions.TypeMismatchException("Nesting Item class encountered a data type it doesn't recognize.");
@@ -124,8 +111,7 @@ namespace Dorriria.Nesting.Types
                 }
             }
 
-            RetVal = true;
-            return RetVal;
+            return true;
         }
         #endregion
     }

@@ -47,8 +47,7 @@ namespace Dorriria.Nesting.Types
             IEnumerator myEnum, additionalEnum = null;
             NestingBase nestDataItem = null;
             myEnum = Members.GetEnumerator();
-            additionalEnum = null;
-            string sAString = null;
+            string AdditionalString = null;
           
             // Known members are written before any unrecognized lines, so on a round trip the
             // stray lines move to the end of the section.
@@ -62,8 +61,8 @@ namespace Dorriria.Nesting.Types
 
             while(additionalEnum.MoveNext())//for part structures you have to initialize
             {
-                sAString = (String)additionalEnum.Current;
-                Stream.WriteLine(sAString);
+                AdditionalString = (String)additionalEnum.Current;
+                Stream.WriteLine(AdditionalString);
             }
         }
 
@@ -83,26 +82,24 @@ namespace Dorriria.Nesting.Types
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Globalization", "CA1305")]
         internal virtual void ReadData(StreamReader Stream, string SectionHeader)
         {
-            string[] Separator, NewSection, NewString;
+            string[] NameValue, HeaderTokens, HeaderParts;
             string Entry = null;
             
 
-            char[] TheChars = null;
+            char[] EqualsSign = null;
            
-            Entry = null;
-            TheChars = "=".ToCharArray();
-            Separator = null;
-            NewString = null;
+            EqualsSign = "=".ToCharArray();
+            NameValue = null;
             // Removing these tokens leaves only the number. For example, "[SHEET3]" gives 3.
-            NewSection = new string[] { "[PARAMETERS", "[SHEET", "[PART", "]" };
-            NewString = null;
+            HeaderTokens = new string[] { "[PARAMETERS", "[SHEET", "[PART", "]" };
+            HeaderParts = null;
             if (SectionHeader != null)
             {
-                NewString = SectionHeader.Split(NewSection, StringSplitOptions.RemoveEmptyEntries);
-                if (NewString != null && NewString.Length > 0 && NewString[0] != null)
+                HeaderParts = SectionHeader.Split(HeaderTokens, StringSplitOptions.RemoveEmptyEntries);
+                if (HeaderParts != null && HeaderParts.Length > 0 && HeaderParts[0] != null)
                 {
                     // Throws if the header contains no valid integer after the tokens are removed.
-                    SectionNumber = Convert.ToInt32(NewString[0]);
+                    SectionNumber = Convert.ToInt32(HeaderParts[0]);
                 }
             }
 
@@ -116,9 +113,9 @@ namespace Dorriria.Nesting.Types
                 //read data here
                 bool bParameterFound = false;
                 Entry = Stream.ReadLine();
-                Separator = Entry.Split(TheChars,2);
+                NameValue = Entry.Split(EqualsSign,2);
                 // A line with no '=' is kept in AdditionalStrings, and a blank line is skipped.
-                if (Entry.Equals(Separator[0]))
+                if (Entry.Equals(NameValue[0]))
                 {
                     if (Entry.Length > 0)
                     {
@@ -131,17 +128,17 @@ namespace Dorriria.Nesting.Types
                 while (myEnum.MoveNext())
                 {
                     nestDataItem = (NestingBase)myEnum.Current;
-                    if (String.Compare(nestDataItem.GetName(), Separator[0], StringComparison.CurrentCultureIgnoreCase) == 0)
+                    if (String.Compare(nestDataItem.GetName(), NameValue[0], StringComparison.CurrentCultureIgnoreCase) == 0)
                     {
                         // The values yes and no are mapped to true and false so that
                         // Convert.ToBoolean accepts them.
-                        if (String.Compare(Separator[1], "no", StringComparison.CurrentCultureIgnoreCase) == 0)
-                            Separator[1] = "false";
-                        else if (String.Compare(Separator[1], "yes", StringComparison.CurrentCultureIgnoreCase) == 0)
-                            Separator[1] = "true";
+                        if (String.Compare(NameValue[1], "no", StringComparison.CurrentCultureIgnoreCase) == 0)
+                            NameValue[1] = "false";
+                        else if (String.Compare(NameValue[1], "yes", StringComparison.CurrentCultureIgnoreCase) == 0)
+                            NameValue[1] = "true";
                         // The first matching member wins. Duplicate lines overwrite earlier
                         // values.
-                        nestDataItem.SetNestData(Separator[1]);
+                        nestDataItem.SetNestData(NameValue[1]);
                         bParameterFound = true;
                         break;
                     }                        
