@@ -39,7 +39,6 @@ internal class AssemblyInfo {
     {
         object ReturnValue = null;
 
-        ReturnValue = null;
         try
         {
             object[] InvokeArgs = new object[1];
@@ -100,7 +99,7 @@ internal class AssemblyInfo {
 	public MethodInfo CloseMethod;
 	public MethodInfo NotifyMethod;
 	public MethodInfo VersionMethod;
-	public string AssemblyName;
+	public string AssemblyPath;
 	public Assembly Assembly;
 	public Type InterfaceType;
 	public object AppInstance;

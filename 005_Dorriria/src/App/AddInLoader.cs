@@ -24,8 +24,8 @@ namespace Dorriria.App
         public static MCamReturn Load(string AssemblyPath, int DorririaVersion, out int AddInVersion)
         {
             AssemblyInfo Info = new AssemblyInfo();
-            Info.AssemblyName = Path.GetFullPath(AssemblyPath);
-            Info.Assembly = Assembly.LoadFrom(Info.AssemblyName);
+            Info.AssemblyPath = Path.GetFullPath(AssemblyPath);
+            Info.Assembly = Assembly.LoadFrom(Info.AssemblyPath);
             Info.InterfaceType = Info.Assembly.GetExportedTypes().First(
                 Candidate => typeof(INetHook2App).IsAssignableFrom(Candidate) && !Candidate.IsAbstract);
             Info.AppInstance = Activator.CreateInstance(Info.InterfaceType);
@@ -66,7 +66,7 @@ namespace Dorriria.App
         private static AssemblyInfo Find(string AssemblyPath)
         {
             string FullPath = Path.GetFullPath(AssemblyPath);
-            AssemblyInfo Info = (AssemblyInfo.LoadedAssemblies ?? new AssemblyInfo[0]).FirstOrDefault(Loaded => Loaded.AssemblyName == FullPath);
+            AssemblyInfo Info = (AssemblyInfo.LoadedAssemblies ?? new AssemblyInfo[0]).FirstOrDefault(Loaded => Loaded.AssemblyPath == FullPath);
             if (Info == null)
             {
                 throw new ArgumentException("No add-in is loaded from " + FullPath, "AssemblyPath");

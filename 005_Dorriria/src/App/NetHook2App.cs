@@ -35,11 +35,8 @@ namespace Dorriria.App
         /// </summary>
         private static void SetDorririaStyleNumericProcessing()
         {
-            CultureInfo newCulture = null;
-            CultureInfo newCultureUI = null;
-
-            newCulture = new CultureInfo(Thread.CurrentThread.CurrentCulture.LCID, false);
-            newCultureUI = new CultureInfo(Thread.CurrentThread.CurrentUICulture.LCID, false);
+            CultureInfo newCulture = new CultureInfo(Thread.CurrentThread.CurrentCulture.LCID, false);
+            CultureInfo newCultureUI = new CultureInfo(Thread.CurrentThread.CurrentUICulture.LCID, false);
 
             // With a locale such as de-DE, 1.5 would otherwise format as "1,5"; after this it
             // formats and parses as "1.5". Only the decimal separator changes; other number
@@ -63,11 +60,11 @@ namespace Dorriria.App
         /// See <see cref="Dorriria.App.INetHook2App"/> for further examples.
         /// </remarks>
         /// <returns><see cref="Dorriria.App.Types.MCamReturn.NoErrors"/> 
-        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorsOccurred"/></returns>
+        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorOccurred"/></returns>
         public virtual Dorriria.App.Types.MCamReturn Init(int param)
         {
             // The base version does nothing and reports success; param is not read here. An
-            // override decides when to return ErrorsOccurred.
+            // override decides when to return ErrorOccurred.
             return Dorriria.App.Types.MCamReturn.NoErrors;
         }
 
@@ -80,7 +77,7 @@ namespace Dorriria.App
         /// See <see cref="Dorriria.App.INetHook2App"/> for further examples.
         /// </remarks>
         /// <returns><see cref="Dorriria.App.Types.MCamReturn.NoErrors"/> 
-        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorsOccurred"/></returns>
+        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorOccurred"/></returns>
         public virtual Dorriria.App.Types.MCamReturn Run(int param)
         {
             // As with Init, param is ignored and NoErrors is returned, so a NetHook that does not
@@ -103,7 +100,7 @@ namespace Dorriria.App
         /// See <see cref="Dorriria.App.INetHook2App"/> for further examples.
         /// </remarks>
         /// <returns><see cref="Dorriria.App.Types.MCamReturn.NoErrors"/> 
-        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorsOccurred"/></returns>
+        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorOccurred"/></returns>
         public virtual Dorriria.App.Types.MCamReturn Close(int param)
         {
             // Nothing is released here; anything added in Init has to be cleaned up in an
@@ -127,7 +124,7 @@ namespace Dorriria.App
         /// </remarks>
         /// <param name="event_flag"></param>
         /// <returns><see cref="Dorriria.App.Types.MCamReturn.NoErrors"/> 
-        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorsOccurred"/></returns>
+        /// if function ran successfully, otherwise <see cref="Dorriria.App.Types.MCamReturn.ErrorOccurred"/></returns>
         public virtual Dorriria.App.Types.MCamReturn Notify(Dorriria.App.Types.MCamEvent event_flag)
         {
             // Every registered event arrives at this one method, so overrides must branch on

@@ -24,8 +24,7 @@ namespace Dorriria.Curves
         /// <param name="Point2"> Point3D that is the second endpoint of the Line</param>
         public LineGeometry(Point3D Point1, Point3D Point2)
         {
-            Line3D TempLine = new Line3D(Point1, Point2);
-            Data = TempLine;
+            Data = new Line3D(Point1, Point2);
         }
 
         /// <summary>
@@ -34,8 +33,7 @@ namespace Dorriria.Curves
         /// <param name="Data"> Line3D structure to base the line on.</param>
         public LineGeometry(Line3D Data)
         {
-            Line3D TempLine = Data;
-            this.Data = TempLine;
+            this.Data = Data;
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace Dorriria.Curves
         {
             // Fails with IDNotFoundException rather than false: base.Commit is reached only for a
             // valid object whose entity GetEntity can read.
-            if (!this.m_Valid || !(this.GetEntity(Ent)))
+            if (!this.m_Valid || !this.GetEntity(Ent))
                 throw new IDNotFoundException();
             return base.Commit(Ent);
         }

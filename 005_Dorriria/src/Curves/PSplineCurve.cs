@@ -29,7 +29,7 @@ namespace Dorriria.Curves
             // An invalid object, or an entity that GetEntity cannot read, raises
             // IDNotFoundException instead of returning false. base.Commit runs only when both
             // checks pass.
-            if (!this.m_Valid || !(this.GetEntity(Ent)))
+            if (!this.m_Valid || !this.GetEntity(Ent))
                 throw new IDNotFoundException();
             return base.Commit(Ent);
         }

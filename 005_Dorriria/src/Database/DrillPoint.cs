@@ -131,8 +131,7 @@ namespace Dorriria.Database
             EntityID = -1;
             // Coordinates come from the default Point3D; depth and jump height get the same unset
             // markers as the other constructors.
-            Point3D NewPoint = new Point3D();
-            m_PointData = NewPoint;
+            m_PointData = new Point3D();
             m_Depth = 1e38;
             m_JumpHeight = -1e38;
             m_ArcData = null;

@@ -109,7 +109,7 @@ namespace Dorriria.Database
         /// <returns>The entity's ID number on success, otherwise, a value equal to <c>-1</c> is returned.</returns>
         internal int GetToolID()
         {
-            if (this.m_Valid == false)
+            if (!this.m_Valid)
             {
                 // The failure value is -1 here, whereas GetGeometryID fails with 0. Callers have
                 // to check each getter against its own sentinel.
@@ -130,7 +130,7 @@ namespace Dorriria.Database
         /// <returns>The entity's ID number on success. Otherwise a value of <c>0</c> is returned as an error code.</returns>
         internal int GetGeometryID()
         {
-            if (this.m_Valid == false)
+            if (!this.m_Valid)
             {
                 // The failure value 0 is the same as what a valid entity whose m_ID is 0 would
                 // return, so the two cases cannot be told apart.

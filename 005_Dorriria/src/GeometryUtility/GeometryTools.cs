@@ -47,7 +47,7 @@ namespace Dorriria.GeometryUtility
         public static void DeleteDuplicates()
 		{
             // Duplicates are removed from the live drawing directly.
-            int ret = Module1.delete_duplicates_basic(0);
+            Module1.delete_duplicates_basic(0);
 		}
     }
 
