@@ -26,8 +26,8 @@ namespace Dorriria.Operations
             // The operation's stored drive chains are deleted before m_Chains is added, so the add
             // does not land on top of the old set. If m_Chains is null, the operation is left with
             // no drive chains.
-            Chain[] rChains = null;
-            ChainManager.ManageChains(this, ref rChains, ChainManagerMode.DeleteChains, ChainTypes.DriveChains);
+            Chain[] NoChains = null;
+            ChainManager.ManageChains(this, ref NoChains, ChainManagerMode.DeleteChains, ChainTypes.DriveChains);
             if (this.m_Chains != null)
             {
                 ChainManager.ManageChains(this, ref this.m_Chains, ChainManagerMode.AddChains, ChainTypes.DriveChains);
@@ -46,7 +46,7 @@ namespace Dorriria.Operations
 
             // Chains are rewritten only after the base commit succeeds; a failed commit leaves
             // them untouched.
-            if (result == true && includeGeometry)
+            if (result && includeGeometry)
             {
                 UpdateChains();
             }

@@ -56,14 +56,8 @@ namespace Dorriria.Operations {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool IsSubtype2D(ContourSubtypeType SubtypeValue) {
 			//3D subtypes are Basic3D and Chamfer3D
-			if (SubtypeValue == ContourSubtypeType.Basic3D || SubtypeValue == ContourSubtypeType.Chamfer3D) {
-				// Only Basic3D and Chamfer3D are rejected, so Basic and every other subtype count
-				// as 2D.
-				return false;
-			}
-			else {
-				return true;
-			}
+			// Only Basic3D and Chamfer3D are rejected, so Basic and every other subtype count as 2D.
+			return !(SubtypeValue == ContourSubtypeType.Basic3D || SubtypeValue == ContourSubtypeType.Chamfer3D);
 		}
 
 		/// <summary>

@@ -35,7 +35,6 @@ namespace Dorriria.Operations {
 			: base(ID) {
 			// The list is created in both constructors so DrillPoints never returns null.
 			DrillPointsArray = new ArrayList();
-			DrillPointsArray.Clear();
 		}
 
 		/// <summary>
@@ -44,7 +43,6 @@ namespace Dorriria.Operations {
 		internal DrillBasedOperation()
 			: base() {
 			DrillPointsArray = new ArrayList();
-			DrillPointsArray.Clear();
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -87,7 +85,6 @@ namespace Dorriria.Operations {
 				}
 
 				DrillPointsArray = new ArrayList();
-				DrillPointsArray.Clear();
 
 				// Each point is copied, with its depth and jump height, into a new DrillPoint, so
 				// later changes to the caller's list or its items do not reach this operation; an

@@ -283,8 +283,7 @@ namespace Dorriria.Operations
                 // new string(sbyte*) copies the native text up to its terminating zero byte,
                 // decoding it with the system ANSI code page; a null pointer gives an empty
                 // string. The result is a managed copy made on each read.
-                string result = new string(NativeMethods.OMgetGrpMaterialName(0));
-                return result;
+                return new string(NativeMethods.OMgetGrpMaterialName(0));
             }
         }
 
@@ -347,8 +346,7 @@ namespace Dorriria.Operations
             get
             {
                 // A new managed copy of the library name is made on each read.
-                string result = new string(NativeMethods.ToolLibraryStr(0, 0, 0, 0));
-                return result; 
+                return new string(NativeMethods.ToolLibraryStr(0, 0, 0, 0));
             }
             set
             {
@@ -387,9 +385,9 @@ namespace Dorriria.Operations
                 // The setter does not check EnableBits, so a name can be set even when the getter
                 // would return null or "DEMOPOST.PST". The buffer is freed right after
                 // SetPostProcFile.
-                sbyte* temp2 = ConversionUtil.ToChar(value);
-                NativeMethods.SetPostProcFile(temp2, 0);
-                ConversionUtil.FreeNativeString(temp2);
+                sbyte* temp = ConversionUtil.ToChar(value);
+                NativeMethods.SetPostProcFile(temp, 0);
+                ConversionUtil.FreeNativeString(temp);
             }
         }
         #endregion
